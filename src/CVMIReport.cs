@@ -289,6 +289,7 @@ namespace ZalvoBex
                         insertPic(wordApp, wordDoc, i, picopt.eTime);
                     }
                 }
+                wordDoc.Save();
             }
             catch (Exception e_)
             {
@@ -296,8 +297,8 @@ namespace ZalvoBex
             }
             finally
             {
-                // Close is called without a save option, so Word applies its default handling of
-                // unsaved changes. The last explicit save is the one in insertHeaderFooter.
+                // The document was saved once the charts were inserted, so Close needs no save
+                // option.
                 wordDoc.Close(ref oMissing, ref oMissing, ref oMissing);
                 wordApp.Quit(ref oMissing, ref oMissing, ref oMissing);
                 pgBar.Close();
@@ -1861,6 +1862,7 @@ namespace ZalvoBex
                 // The metafile takes its reference resolution from the bitmap's device context.
                 // Drawing on memDC is recorded into the file rather than onto the bitmap.
                 Metafile MetaDC = new Metafile(emffile, g.GetHdc());
+                g.ReleaseHdc();
                 Graphics memDC = Graphics.FromImage(MetaDC);
                 memDC.Clear(Color.White);
                 memDC.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
@@ -2081,6 +2083,7 @@ namespace ZalvoBex
                 Graphics g = Graphics.FromImage(bmp);
                 String emffile = AppDomain.CurrentDomain.BaseDirectory + String.Format("chn{0}.emf", i);
                 Metafile MetaDC = new Metafile(emffile, g.GetHdc());
+                g.ReleaseHdc();
                 Graphics memDC = Graphics.FromImage(MetaDC);
 
                 memDC.Clear(Color.White);

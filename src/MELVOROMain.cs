@@ -532,7 +532,7 @@ namespace ZalvoBex
             }
         }
         /// <summary>
-        /// This lists the .vmi files of the open project. Icon 1 marks a recording that already has
+        /// This lists the .VMI files of the open project. Icon 1 marks a recording that already has
         /// a .log beside it, and icon 0 marks one without. index must be inside the new list,
         /// because it is used directly to select an item. The selection then loads that recording.
         /// </summary>
@@ -545,7 +545,7 @@ namespace ZalvoBex
             ExpPntPath = gAppPath + "data\\" + curOpenProj + "\\";
             ListViewItem lvi;
             //从指定的目录中，获取所有的文件名称
-            foreach (string s in Directory.GetFiles(ExpPntPath, "*.vmi"))
+            foreach (string s in Directory.GetFiles(ExpPntPath, "*VMI"))
             {
                 fiExpPnt = new FileInfo(s);
                 fiExpLog = new FileInfo(s + ".log");
@@ -969,7 +969,7 @@ namespace ZalvoBex
      
         private void btnEditPrjInfo_Click(object sender, EventArgs e)
         {
-            MELVOROFrmEditPrjInfo frm = new MELVOROFrmEditPrjInfo() { CurPrjName = "aa" };
+            MELVOROFrmEditPrjInfo frm = new MELVOROFrmEditPrjInfo() { CurPrjName = curOpenProj };
             frm.ShowDialog();
             refreshPrjInfo();
         }

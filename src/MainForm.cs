@@ -1,6 +1,5 @@
 using System;
 using BSE.Windows.Forms;
-using LibCurlNet;
 using Microsoft.Office.Interop.Word;
 using Word = Microsoft.Office.Interop.Word;
 using Newtonsoft.Json;
