@@ -132,17 +132,24 @@ namespace ZalvoBex.Tests
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !seen.Contains(x));
                 if (f == null) return;
                 seen.Add(f);
-                titles.Add(f.Text + "|" + string.Join("|", f.Controls.Cast<Control>().Select(c => c.Text)));
-                try
+                FieldInfo message = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                titles.Add(f.Text + "|" + (message != null ? message.GetValue(f) : f.GetType().Name));
+                Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : null;
+                // The answer runs from the window's own message loop, so that the timer goes on
+                // answering the windows that the answer opens.
+                f.BeginInvoke(new Action(() =>
                 {
-                    if (queue.Count == 0) throw new InvalidOperationException("unanswered window: " + titles.Last());
-                    queue.Dequeue()(f);
-                }
-                catch (Exception ex)
-                {
-                    failure = failure ?? ex;
-                    f.DialogResult = DialogResult.Cancel;
-                }
+                    try
+                    {
+                        if (answer == null) throw new InvalidOperationException("unanswered window: " + titles.Last());
+                        answer(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = failure ?? ex;
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                }));
             };
             timer.Start();
             try { act(); }
@@ -155,6 +162,16 @@ namespace ZalvoBex.Tests
         public static Action<Form> Press(DialogResult r)
         {
             return f => f.DialogResult = r;
+        }
+
+        /// <summary>Answers a file dialog with the given file name, as if typed and confirmed.</summary>
+        public static Action<Form> PickFile(string fileName)
+        {
+            return f =>
+            {
+                f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                f.Controls.OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            };
         }
 
         public static MELVOROMain OpenMain()
