@@ -178,7 +178,7 @@ namespace ZalvoBex
             this.txtBodySize.Size = new System.Drawing.Size(140, 21);
             this.txtBodySize.Name = "txtBodySize";
             this.txtBodySize.TabIndex = 8;
-            this.txtBodySize.Text = "14";
+            this.txtBodySize.Text = "12";
             this.txtBodySize.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumber_KeyPress);
             // 
             // txtRows
