@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZalvoBex.Tests
+{
+    /// <summary>The main window's own jobs, run from its menus, buttons and curves.</summary>
+    public class MainJobsTests
+    {
+        private static CVMIController Controller(MELVOROMain main)
+        {
+            return Ui.Field<CVMIController>(main, "controller");
+        }
+
+        private static VMITimeWave Time(MELVOROMain main, int i)
+        {
+            return Ui.Field<List<VMITimeWave>>(main, "tWaveList")[i];
+        }
+
+        private static VMIFreqWave Freq(MELVOROMain main, int i)
+        {
+            return Ui.Field<List<VMIFreqWave>>(main, "fWaveList")[i];
+        }
+
+        [Fact]
+        public void SavedReadingLogIsReadBackWhenTheRecordingIsOpenedAgain()
+        {
+            string dir = AppFiles.NewProject();
+            using (MELVOROMain main = Ui.OpenMain())
+            {
+                Ui.Field<TextBox>(main, "txtDistnc").Text = "35";
+                Ui.Field<TextBox>(main, "txtTntamount").Text = "120";
+                Ui.Click(main, "tsbExpand");
+                Ui.Click(main, "tsbExpand");
+                Ui.Click(main, "tsbRight");
+                Ui.Click(main, "tsbIntergrade");
+                Ui.Modal(() => Ui.Click(main, "tsbSave"), Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK));
+                Assert.Equal(new[] { "35", "120", "2014-03-05", "14:30:20", "2,0,0", "10,0,0", "1,1,1", "0,0,0", "0", "1" },
+                    File.ReadAllLines(Path.Combine(dir, "A001.VMI.log")));
+
+                ListView files = Ui.Field<ListView>(main, "lvWaveView");
+                files.Items[0].Selected = false;
+                files.Items[1].Selected = true;
+                Assert.Equal(new[] { 1, 2 }, new[] { files.Items[0].ImageIndex, files.Items[1].ImageIndex });
+                Assert.Equal("", Ui.Field<TextBox>(main, "txtDistnc").Text);
+                files.Items[1].Selected = false;
+                files.Items[0].Selected = true;
+                Assert.Equal("35", Ui.Field<TextBox>(main, "txtDistnc").Text);
+                Assert.Equal("120", Ui.Field<TextBox>(main, "txtTntamount").Text);
+                CVMIChannel chn = Controller(main).m_curPoint.chns[0];
+                Assert.Equal(2, chn.m_waveExpandMultiple);
+                Assert.Equal(10, chn.m_moveLRCounter);
+                Assert.Equal(1, Time(main, 2).curCalculusStatus);
+                Assert.NotEqual(chn.tSrcData[100], chn.tData[100]);
+            }
+        }
+
+        [Fact]
+        public void ALogListWithoutThreeValuesFallsBackToTheDefaultsAndAShortLogSaysSo()
+        {
+            string dir = AppFiles.NewProject();
+            File.WriteAllLines(Path.Combine(dir, "A001.VMI.log"), new[] { "35", "120", "2014-03-05", "14:30:20", "3,3", "5", "2,2,2,2", "7,7,7", "0", "0" });
+            using (MELVOROMain main = Ui.OpenMain())
+            {
+                CVMIChannel chn = Controller(main).m_curPoint.chns[1];
+                Assert.Equal(new[] { 0, 0, 1, 7 }, new[] { chn.m_waveExpandMultiple, chn.m_moveLRCounter, chn.refineIndex, chn.m_freqMoveCnt });
+                File.WriteAllLines(Path.Combine(dir, "A002.VMI.log"), new[] { "35", "120" });
+                ListView files = Ui.Field<ListView>(main, "lvWaveView");
+                files.Items[0].Selected = false;
+                var seen = Ui.Modal(() => files.Items[1].Selected = true, Ui.Press(DialogResult.OK), Ui.Press(DialogResult.OK));
+                Assert.Equal("错误|log文件不存在或损坏！", seen[1]);
+            }
+        }
+
+        [Fact]
+        public void ViewModesEnableTheirCommandsAndCurvesSelectAndToggleTheirChannel()
+        {
+            AppFiles.NewProject();
+            using (MELVOROMain main = Ui.OpenMain())
+            {
+                Ui.Click(main, "MenuIFreqCurve");
+                Assert.True(Freq(main, 0).Visible && !Time(main, 0).Visible);
+                Assert.False(Ui.Field<ToolStripButton>(main, "tsbExpand").Enabled);
+                Assert.False(Ui.Field<ToolStripMenuItem>(main, "menuIfftchange").Enabled);
+                Ui.Click(main, "tsbMuxView");
+                Assert.True(Freq(main, 2).Visible && Time(main, 2).Visible);
+                Assert.False(Ui.Field<ToolStripButton>(main, "tsbLeft").Enabled);
+                Ui.Click(main, "MenuITimeCurve");
+                Assert.True(Ui.Field<ToolStripMenuItem>(main, "menuIfftchange").Enabled);
+                Assert.False(Freq(main, 0).Visible);
+
+                Ui.Call(Time(main, 1), "pictureBoxGraph_Click");
+                Assert.Equal(1, Ui.Field<int>(main, "curOpChn"));
+                Ui.Call(Time(main, 1), "pictureBoxRight_DoubleClick");
+                Assert.True(Ui.Field<ToolStripMenuItem>(main, "MenuISingleChn").Checked);
+                Assert.True(Time(main, 1).Visible && !Time(main, 0).Visible);
+                Ui.Click(main, "MenuIMultiChn");
+                Assert.True(Time(main, 0).Visible);
+
+                Ui.Click(main, "tsbNext");
+                Ui.Click(main, "tsbNext");
+                Assert.Equal(2, Controller(main).m_curChnIdx);
+                Ui.Click(main, "tsbPre");
+                Ui.Click(main, "tsbPre");
+                Ui.Click(main, "tsbPre");
+                Assert.Equal(0, Controller(main).m_curChnIdx);
+            }
+        }
+
+        private static void SetMouse(VMITimeWave wave, float x)
+        {
+            typeof(VMITimeWave).GetField("mousePos", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(wave, x);
+        }
+
+        [Fact]
+        public void CurveEditingExpandsMovesCutsUndoesAndRestores()
+        {
+            AppFiles.NewProject();
+            using (MELVOROMain main = Ui.OpenMain())
+            {
+                CVMIChannel chn = Controller(main).m_curPoint.chns[0];
+                Ui.Click(main, "tsbExpand");
+                Ui.Click(main, "tsbExpand");
+                Ui.Click(main, "tsbCompress");
+                Assert.Equal(1, chn.m_waveExpandMultiple);
+                Ui.Click(main, "tsbLeft");
+                Assert.Equal(-10, chn.m_moveLRCounter);
+
+                VMITimeWave wave = Time(main, 0);
+                Ui.Click(wave, "menuRIMoveRight");
+                Ui.Click(wave, "menuRICompress");
+                float msPerPixel = 500f / wave.Controls.Find("pictureBoxGraph", true)[0].Width;
+                SetMouse(wave, 40);
+                Ui.Click(wave, "menuRIWavePartSetStart");
+                SetMouse(wave, 120);
+                Ui.Click(wave, "menuRIWavePartSetEnd");
+                Ui.Click(main, "tsmWaveCut");
+                Assert.Equal(40 * 2 * msPerPixel, chn.m_wavePartStartTime, 2);
+                Assert.Equal(120 * 2 * msPerPixel, chn.m_wavePartEndTime, 2);
+                Ui.Click(main, "tsmWaveRedo");
+                Assert.Equal(0, chn.m_wavePartStartTime);
+                Assert.Equal(1000, chn.m_wavePartEndTime);
+
+                Ui.Click(wave, "menuRIExpand");
+                Ui.Click(wave, "menuRIRecoveryPoint");
+                Assert.Equal(0, chn.m_waveExpandMultiple);
+                Ui.Click(main, "tsbIntergrade");
+                Ui.Click(main, "tsbRight");
+                Ui.Click(main, "tsbUndoAll");
+                Assert.Equal(new[] { 0, 0, 0 }, new[] { chn.m_moveLRCounter, chn.m_waveExpandMultiple, wave.curCalculusStatus });
+                Assert.Equal(chn.tSrcData, chn.tData);
+            }
+        }
+
+        [Fact]
+        public void IntegrateAndDifferentiateMoveOneLevelThroughTheRecordedData()
+        {
+            AppFiles.NewProject();
+            using (MELVOROMain main = Ui.OpenMain())
+            {
+                CVMIChannel chn = Controller(main).m_curPoint.chns[2];
+                Ui.Click(main, "tsbIntergrade");
+                List<float> displacement = new List<float>(chn.tData);
+                Ui.Click(main, "MenuIIntegrate");
+                Assert.Equal(displacement, chn.tData);
+                Assert.Equal(1, Time(main, 2).curCalculusStatus);
+                Ui.Click(main, "tsbDifferentiate");
+                Assert.Equal(chn.tSrcData, chn.tData);
+                Ui.Click(main, "MenuIDifferentiate");
+                Assert.Equal(-1, Time(main, 0).curCalculusStatus);
+                Assert.NotEqual(chn.tSrcData[10], chn.tData[10]);
+            }
+        }
+
+        [Fact]
+        public void FftOfTheCutWindowRecomputesTheSpectraAndShowsThem()
+        {
+            AppFiles.NewProject();
+            using (MELVOROMain main = Ui.OpenMain())
+            {
+                CVMIChannel chn = Controller(main).m_curPoint.chns[0];
+                Assert.Equal(4096, chn.fData.Count);
+                chn.m_wavePartStartTime = 100;
+                chn.m_wavePartEndTime = 350;
+                Ui.Click(main, "menuIfftchange");
+                // 250 ms at 4096 Hz is 1024 samples.
+                Assert.Equal(1024, chn.fData.Count);
+                float max;
+                Assert.Equal(5, new CVMIAlogrithm().getMax(chn.fData, 512, out max));
+                Assert.True(Ui.Field<ToolStripMenuItem>(main, "MenuIFreqCurve").Checked);
+                Assert.Equal(4096, Controller(main).m_curPoint.chns[1].fData.Count);
+            }
+        }
+
+        [Fact]
+        public void NormalisedDisplayFillsEveryCurveAndQuitEndsTheProgram()
+        {
+            AppFiles.NewProject();
+            MELVOROMain main = Ui.OpenMain();
+            Ui.Click(main, "menuFillWaveView");
+            Assert.True(Time(main, 1).m_FillWave && Freq(main, 2).m_FillWave);
+            Ui.Click(main, "menuFillWaveView");
+            Assert.False(Time(main, 1).m_FillWave);
+            Ui.Click(main, "tsmQuit");
+            Application.DoEvents();
+            Assert.False(main.Visible);
+        }
+    }
+}
