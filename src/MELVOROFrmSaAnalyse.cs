@@ -44,7 +44,8 @@ namespace ZalvoBex
                     listX.Add(Math.Log(scaled));
                     for (int i = 0; i < 3; i++)
                     {
-                        float peak = data.points[0].getTimMax(i);
+                        // The loader has already found each axis's peak (getYlimit).
+                        float peak = data.points[0].chns[i].m_MaxVelocity;
                         lvi.SubItems.Add(string.Format("{0:F3}", peak));
                         listY[i].Add(Math.Log(peak));
                     }
