@@ -709,7 +709,6 @@ namespace ZalvoBex
                 return;
             }
 
-            curOpenProj = diTrav.Name;
           
             try
             {               
@@ -740,9 +739,9 @@ namespace ZalvoBex
                 }
                 else
                 {
+                    curOpenProj = diTrav.Name;
                     LoadProjList(true);
                     MessageBox.Show(diTrav.Name + "导入成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    curOpenProj = diTrav.Name;
                 }
             }
             catch (Exception ex)

@@ -78,6 +78,10 @@ namespace ZalvoBex.Tests
                 seen = Ui.Modal(() => Ui.Click(main, "tsbImport"), Ui.PickFile(Path.Combine(empty, "notes.txt")), Ui.Press(DialogResult.OK));
                 Assert.Equal("错误|blast8中没有测点数据文件，请重新选择目录", seen[1]);
                 Assert.False(Directory.Exists(Path.Combine(AppFiles.Data, "blast8")));
+                // The refusal leaves blast7 open: its other recording still opens.
+                files.Items[1].Selected = false;
+                files.Items[0].Selected = true;
+                Assert.Equal(Vmi.Velocity(1000).ToString("F3"), Ui.Field<TextBox>(main, "txtMaxR").Text);
             }
         }
     }
