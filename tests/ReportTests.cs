@@ -117,6 +117,24 @@ namespace ZalvoBex.Tests
         }
 
         [Fact]
+        public void PrintSendsThePageToTheDefaultPrinterWhichWritesItAsPdf()
+        {
+            AppFiles.NewProject();
+            // cups-pdf writes each job into the PDF folder of the home of the user who printed it.
+            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Directory.CreateDirectory(pdfs);
+            string[] before = Directory.GetFiles(pdfs, "*.pdf");
+            using (MELVOROMain main = Ui.OpenMain())
+            {
+                PageSetup(main, f => { });
+                Ui.Modal(() => Ui.Click(main, "tsbPrint"), f => ((Button)f.AcceptButton).PerformClick());
+            }
+            for (int i = 0; i < 60 && Directory.GetFiles(pdfs, "*.pdf").Length == before.Length; i++)
+                System.Threading.Thread.Sleep(500);
+            Assert.Single(Directory.GetFiles(pdfs, "*.pdf").Except(before));
+        }
+
+        [Fact]
         public void BmpExportWritesTheSelectedChannelsCurveAndInTimeFrequencyModeItsSpectrum()
         {
             AppFiles.NewProject();
