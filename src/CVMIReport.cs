@@ -418,6 +418,7 @@ namespace ZalvoBex
             // The source rectangle is the full image, so nothing is cropped; only the scale
             // changes.
             g.DrawImage(m_image, toRect, fromRect, GraphicsUnit.Pixel);
+            g.Dispose();
 
             // 以下代码为保存图片时，设置压缩质量
             System.Drawing.Imaging.ImageFormat tFormat = m_image.RawFormat;
@@ -987,12 +988,12 @@ namespace ZalvoBex
                 //计算波形的开始与结束时间
                 endtime = 0;
                 starttime = pt.chns[seq].m_wavePartStartTime;
-                // The stored end time is divided by 2^m_waveExpandMultiple. With an end of 2000
-                // and a multiple of 2 it becomes 500. If that is not after the start, endtime
-                // stays 0.
-                if (pt.chns[seq].m_wavePartEndTime / (1 << pt.chns[seq].m_waveExpandMultiple) > starttime)
+                // The stored span is divided by 2^m_waveExpandMultiple from the start, as on
+                // screen. With 0 to 2000 and a multiple of 2 it becomes 0 to 500. If that is not
+                // after the start, endtime stays 0.
+                if (starttime + (pt.chns[seq].m_wavePartEndTime - starttime) / (1 << pt.chns[seq].m_waveExpandMultiple) > starttime)
                 {
-                    endtime = pt.chns[seq].m_wavePartEndTime / (1 << pt.chns[seq].m_waveExpandMultiple);
+                    endtime = starttime + (pt.chns[seq].m_wavePartEndTime - starttime) / (1 << pt.chns[seq].m_waveExpandMultiple);
                 }
                 // uscale is milliseconds per pixel. A 0 to 500 ms window over 400 px gives 1.25,
                 // and xscale = 0.8 px per ms.
@@ -1094,7 +1095,7 @@ namespace ZalvoBex
                 // When there are more samples than pixels, only every step-th sample is drawn.
                 // Each plotted point then spans step sample intervals. Example: 8000 samples over
                 // 800 px gives step 10.
-                period = period * dataCount / width;
+                period = period * (dataCount / width);
                 int step = dataCount / width;
                 // With fewer samples than pixels, step would be 0 and the loop would not advance,
                 // so every sample is drawn instead.
@@ -1111,7 +1112,7 @@ namespace ZalvoBex
                 List<PointF> p = new List<PointF>();
                 p.Add(new PointF(x, y));
                 float svalue = period / uscale;
-                for (scaler = 0; scaler < pt.chns[seq].tData.Count; scaler += step)
+                for (scaler = Convert.ToInt32(starttime / SpotInfo.fileInfo.m_sampleInterval); scaler < pt.chns[seq].tData.Count; scaler += step)
                 {
                     startx += svalue;
                     y = pt.chns[seq].tData[scaler] * wtaYscale;
@@ -1201,9 +1202,9 @@ namespace ZalvoBex
                 //计算波形的开始与结束时间
                 endtime = 0;
                 starttime = pt.chns[seq].m_wavePartStartTime;
-                if (pt.chns[seq].m_wavePartEndTime / (1 << pt.chns[seq].m_waveExpandMultiple) > starttime)
+                if (starttime + (pt.chns[seq].m_wavePartEndTime - starttime) / (1 << pt.chns[seq].m_waveExpandMultiple) > starttime)
                 {
-                    endtime = pt.chns[seq].m_wavePartEndTime / (1 << pt.chns[seq].m_waveExpandMultiple);
+                    endtime = starttime + (pt.chns[seq].m_wavePartEndTime - starttime) / (1 << pt.chns[seq].m_waveExpandMultiple);
                 }
                 uscale = (float)(endtime - starttime) / useWidth;
 
@@ -1365,12 +1366,10 @@ namespace ZalvoBex
                 g.DrawString(scaleval_str, font, Brushes.Black, scaleval_rect1, SF2);
 
                 g.ResetTransform();
-                // The font, pen and format are freed only here. When ExportFW is off they are not
-                // freed by this method.
-                font.Dispose();
-                pen.Dispose();
-                strFormat.Dispose();
             }
+            font.Dispose();
+            pen.Dispose();
+            strFormat.Dispose();
 
         }
         #endregion
@@ -1424,9 +1423,9 @@ namespace ZalvoBex
             {
                 endw = 0;
                 startw = pt.chns[i].m_wavePartStartTime;
-                if (pt.chns[i].m_wavePartEndTime / (1 << pt.chns[i].m_waveExpandMultiple) > startw)
+                if (startw + (pt.chns[i].m_wavePartEndTime - startw) / (1 << pt.chns[i].m_waveExpandMultiple) > startw)
                 {
-                    endw = pt.chns[i].m_wavePartEndTime / (1 << pt.chns[i].m_waveExpandMultiple);
+                    endw = startw + (pt.chns[i].m_wavePartEndTime - startw) / (1 << pt.chns[i].m_waveExpandMultiple);
                 }
                 uscale = (endw - startw) / cchart_width;
                 wtaYmax = SpotInfo.points[curSpot].maxFYval;
@@ -1577,6 +1576,7 @@ namespace ZalvoBex
                 strfile = AppDomain.CurrentDomain.BaseDirectory + String.Format("fchn{0}.bmp", i);
                 // An existing file with the same name is overwritten.
                 bmp.Save(strfile, System.Drawing.Imaging.ImageFormat.Jpeg);
+                g.Dispose();
                 bmp.Dispose();
             }
             font.Dispose();
@@ -1619,9 +1619,9 @@ namespace ZalvoBex
                 endtime = 0;
                 starttime = pt.chns[i].m_wavePartStartTime;
 
-                if (pt.chns[i].m_wavePartEndTime / (1 << pt.chns[i].m_waveExpandMultiple) > starttime)
+                if (starttime + (pt.chns[i].m_wavePartEndTime - starttime) / (1 << pt.chns[i].m_waveExpandMultiple) > starttime)
                 {
-                    endtime = pt.chns[i].m_wavePartEndTime / (1 << pt.chns[i].m_waveExpandMultiple);
+                    endtime = starttime + (pt.chns[i].m_wavePartEndTime - starttime) / (1 << pt.chns[i].m_waveExpandMultiple);
                 } 
                 uscale = (endtime - starttime) / chan_width;
 
@@ -1723,8 +1723,9 @@ namespace ZalvoBex
                 List<PointF> p = new List<PointF>();
                 p.Add(new PointF(x,y));
                 float svalue = period / uscale;
-                // Every sample is drawn (linew 1); there is no thinning by pixel count here.
-                for (scaler = 0; scaler < pt.chns[i].tData.Count;scaler += linew)
+                // Every sample from the window's start is drawn (linew 1); there is no thinning by
+                // pixel count here.
+                for (scaler = Convert.ToInt32(starttime / SpotInfo.fileInfo.m_sampleInterval); scaler < pt.chns[i].tData.Count;scaler += linew)
                 {
                     startx += svalue;
                     y = pt.chns[i].tData[scaler] * wtaYscale;
@@ -1801,6 +1802,7 @@ namespace ZalvoBex
 
                 strfile = AppDomain.CurrentDomain.BaseDirectory + String.Format("chn{0}.bmp", i);
                 bmp.Save(strfile, System.Drawing.Imaging.ImageFormat.Jpeg);
+                g.Dispose();
                 bmp.Dispose();
             }
             font.Dispose();
@@ -1847,9 +1849,9 @@ namespace ZalvoBex
             {
                 endw = 0;
                 startw = pt.chns[i].m_wavePartStartTime;
-                if (pt.chns[i].m_wavePartEndTime / (1 << pt.chns[i].m_waveExpandMultiple) > startw)
+                if (startw + (pt.chns[i].m_wavePartEndTime - startw) / (1 << pt.chns[i].m_waveExpandMultiple) > startw)
                 {
-                    endw = pt.chns[i].m_wavePartEndTime / (1 << pt.chns[i].m_waveExpandMultiple);
+                    endw = startw + (pt.chns[i].m_wavePartEndTime - startw) / (1 << pt.chns[i].m_waveExpandMultiple);
                 }
                 uscale = (endw - startw) / cchart_width;
                 wtaYmax = SpotInfo.points[curSpot].maxFYval;
@@ -2002,6 +2004,7 @@ namespace ZalvoBex
                 // file is closed.
                 memDC.Dispose();
                 MetaDC.Dispose();
+                g.Dispose();
                 bmp.Dispose();
             }
             font.Dispose();
@@ -2069,9 +2072,9 @@ namespace ZalvoBex
                 endtime = 0;
                 starttime = pt.chns[i].m_wavePartStartTime;
 
-                if (pt.chns[i].m_wavePartEndTime / (1 << pt.chns[i].m_waveExpandMultiple) > starttime)
+                if (starttime + (pt.chns[i].m_wavePartEndTime - starttime) / (1 << pt.chns[i].m_waveExpandMultiple) > starttime)
                 {
-                    endtime = pt.chns[i].m_wavePartEndTime / (1 << pt.chns[i].m_waveExpandMultiple);
+                    endtime = starttime + (pt.chns[i].m_wavePartEndTime - starttime) / (1 << pt.chns[i].m_waveExpandMultiple);
                 }
                 uscale = (endtime - starttime) / chan_width;
 
@@ -2174,7 +2177,7 @@ namespace ZalvoBex
                 float svalue = period / uscale;
                 // Unlike the bitmap version, no point is dropped past the right edge; every sample
                 // is recorded.
-                for (scaler = 0; scaler < pt.chns[i].tData.Count; scaler += linew)
+                for (scaler = Convert.ToInt32(starttime / SpotInfo.fileInfo.m_sampleInterval); scaler < pt.chns[i].tData.Count; scaler += linew)
                 {
                     startx += svalue;
                     y = pt.chns[i].tData[scaler] * wtaYscale;
@@ -2249,6 +2252,7 @@ namespace ZalvoBex
                 memDC.Save();
                 memDC.Dispose();
                 MetaDC.Dispose();
+                g.Dispose();
                 bmp.Dispose();
             }
             font.Dispose();

@@ -27,8 +27,9 @@ namespace ZalvoBex
             string prjPath = AppDomain.CurrentDomain.BaseDirectory + "data\\" + prjName + "\\";
             if (Directory.Exists(prjPath))
             {
-                foreach (string f in Directory.GetFiles(prjPath, "*" + CVMIData.VMIFileSuffix))
+                foreach (string f in Directory.GetFiles(prjPath))
                 {
+                    if (!f.ToUpper().EndsWith(CVMIData.VMIFileSuffix)) continue;
                     float r, q;
                     if (!File.Exists(f + ".log")) continue;
                     string[] log = File.ReadAllLines(f + ".log");

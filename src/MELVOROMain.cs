@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using FileDialogExtend;
 using System.IO;
@@ -356,13 +357,24 @@ namespace ZalvoBex
         /// <summary>
         /// Every channel statistic is computed before refreshSpotInfo, because that method shows
         /// the peak values and their sample positions. Channel index 3 is included alongside the
-        /// three shown channels.
+        /// three shown channels. A file that loads no point empties the views and says so.
         /// </summary>
         private void loadVMIFile(String filename)
         {
             controller = new CVMIController(filename);
             object controller2 = controller;
             if (filename == "") return;
+            if (controller.vmiData == null)
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    tWaveList[i].reset(ref controller2);
+                    fWaveList[i].reset(ref controller2);
+                }
+                reLayout();
+                MessageBox.Show("该文件可能已经损坏！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             controller.vmiData.points[controller.m_curPointIdx].getTimMax(0);
             controller.vmiData.points[controller.m_curPointIdx].getTimMax(1);
             controller.vmiData.points[controller.m_curPointIdx].getTimMax(2);
@@ -545,7 +557,7 @@ namespace ZalvoBex
             ExpPntPath = gAppPath + "data\\" + curOpenProj + "\\";
             ListViewItem lvi;
             //从指定的目录中，获取所有的文件名称
-            foreach (string s in Directory.GetFiles(ExpPntPath, "*VMI"))
+            foreach (string s in Directory.GetFiles(ExpPntPath).Where(f => f.ToUpper().EndsWith("VMI")))
             {
                 fiExpPnt = new FileInfo(s);
                 fiExpLog = new FileInfo(s + ".log");
@@ -720,11 +732,10 @@ namespace ZalvoBex
                 foreach (string f in Directory.GetFiles(dataDir))
                 {                
                     FileInfo fi = new FileInfo(f);
-                    // Only the last three characters of the name are compared, and the comparison
-                    // is case-sensitive. A file ending in ".VMI" is copied, and one ending in
-                    // ".vmi" is not.
+                    // Only the last three characters of the name are compared, in any case, so a
+                    // file ending in ".VMI" or ".vmi" is copied.
                     suffix = fi.Name.Substring(fi.Name.Length - 3, 3);
-                    if (suffix == "VMI")
+                    if (suffix.ToUpper() == "VMI")
                     {
                         iVmiCount += 1;
                         File.Copy(fi.FullName, prjPath + "\\" + fi.Name);
@@ -864,6 +875,7 @@ namespace ZalvoBex
                 tWaveList[2].curCalculusStatus = 0;
                 return;
             }
+            StreamReader srLog = null;
             try
             {
                 int wm0, wm1, wm2, move0, move1, move2, rf0, rf1, rf2, freqM0, freqM1, freqM2, trut, calculusK;
@@ -871,7 +883,7 @@ namespace ZalvoBex
                 // date, time, then four comma lists with one value per channel (expand, move,
                 // refine, frequency move), then an unused value, then the calculus state. Any
                 // change must be made in both places.
-                StreamReader srLog = new StreamReader(fileNameLog);
+                srLog = new StreamReader(fileNameLog);
                 txtDistnc.Text = srLog.ReadLine();
                 txtTntamount.Text = srLog.ReadLine();
                 dateExplosion.Text = srLog.ReadLine();
@@ -956,13 +968,16 @@ namespace ZalvoBex
                 tWaveList[1].curCalculusStatus = calculusK;
                 tWaveList[2].curCalculusStatus = calculusK;
 
-                srLog.Close();
             }
             catch (Exception)
             {
                 MessageBox.Show(fileNameLog, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 MessageBox.Show("log文件不存在或损坏！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 
+            }
+            finally
+            {
+                if (srLog != null) srLog.Close();
             }
         }
      
@@ -1157,8 +1172,8 @@ namespace ZalvoBex
         /// SaveBmpImages writes chn&lt;n&gt;.bmp for time curves and fchn&lt;n&gt;.bmp for spectra
         /// into the application folder. The matching file for the selected channel is then copied
         /// to the chosen name. In combined mode the spectrum goes beside it with "freq" inserted
-        /// before the extension, so out.bmp also gives outfreq.bmp. File.Copy does not overwrite,
-        /// so an existing target raises an exception.
+        /// before the extension, so out.bmp also gives outfreq.bmp. An existing target, which the
+        /// save dialog has asked about, is overwritten.
         /// </summary>
         private void tsbExportBmp_Click(object sender, EventArgs e)
         {
@@ -1185,25 +1200,25 @@ namespace ZalvoBex
                     case 0:
                         sFilePath = AppDomain.CurrentDomain.BaseDirectory + string.Format("chn{0}.bmp", curOpChn);
                         fiSrc = new FileInfo(saveFileDialog2.FileName);
-                        File.Copy(sFilePath, fiSrc.FullName);
+                        File.Copy(sFilePath, fiSrc.FullName, true);
                         break;
                     #endregion
                     #region case 1:
                     case 1:
                         sFilePath = AppDomain.CurrentDomain.BaseDirectory + string.Format("fchn{0}.bmp", curOpChn);
                         fiSrc = new FileInfo(saveFileDialog2.FileName);
-                        File.Copy(sFilePath, fiSrc.FullName);
+                        File.Copy(sFilePath, fiSrc.FullName, true);
                         break;
                     #endregion
                     #region case 2:
                     case 2:
                         sFilePath = AppDomain.CurrentDomain.BaseDirectory + string.Format("chn{0}.bmp", curOpChn);
                         fiSrc = new FileInfo(saveFileDialog2.FileName);
-                        File.Copy(sFilePath, fiSrc.FullName);
+                        File.Copy(sFilePath, fiSrc.FullName, true);
                         sFilePath = AppDomain.CurrentDomain.BaseDirectory + string.Format("fchn{0}.bmp", curOpChn);
                         fiSrc = new FileInfo(saveFileDialog2.FileName);
                         String fileName = fiSrc.FullName.ToString().Insert(fiSrc.FullName.ToString().LastIndexOf('.'), "freq");
-                        File.Copy(sFilePath, fileName);
+                        File.Copy(sFilePath, fileName, true);
                         break;
                     #endregion
                     default:
@@ -1240,25 +1255,25 @@ namespace ZalvoBex
                     case 0:
                         sFilePath = AppDomain.CurrentDomain.BaseDirectory + string.Format("chn{0}.emf", curOpChn);
                         fiSrc = new FileInfo(saveFileDialog2.FileName);
-                        File.Copy(sFilePath, fiSrc.FullName);                       
+                        File.Copy(sFilePath, fiSrc.FullName, true);                       
                         break;
                     #endregion
                     #region case 1:
                     case 1:
                         sFilePath = AppDomain.CurrentDomain.BaseDirectory + string.Format("fchn{0}.emf", curOpChn);
                         fiSrc = new FileInfo(saveFileDialog2.FileName);
-                        File.Copy(sFilePath, fiSrc.FullName);                        
+                        File.Copy(sFilePath, fiSrc.FullName, true);                        
                         break;
                     #endregion
                     #region case 2:
                     case 2:
                         sFilePath = AppDomain.CurrentDomain.BaseDirectory + string.Format("chn{0}.emf", curOpChn);
                         fiSrc = new FileInfo(saveFileDialog2.FileName);
-                        File.Copy(sFilePath, fiSrc.FullName);
+                        File.Copy(sFilePath, fiSrc.FullName, true);
                         sFilePath = AppDomain.CurrentDomain.BaseDirectory + string.Format("fchn{0}.emf", curOpChn);
                         fiSrc = new FileInfo(saveFileDialog2.FileName);
                         String fileName = fiSrc.FullName.ToString().Insert(fiSrc.FullName.ToString().LastIndexOf('.'), "freq");
-                        File.Copy(sFilePath, fileName);
+                        File.Copy(sFilePath, fileName, true);
 
                         break;
                     #endregion

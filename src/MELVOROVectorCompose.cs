@@ -19,24 +19,12 @@ namespace ZalvoBex
             // Clicking a curve makes channel 3 current in the controller; the main window's
             // selection is put back when this window closes.
             mainChnIdx = controller.m_curChnIdx;
-            vmiTimeWave1.WaveClickEvent += new WaveClickEventHandler(MELVOROVectorCompose_WaveClickEvent);
-            vmiTimeWave1.WaveDbClickEvent += new WaveDbClickEventHandler(MELVOROVectorCompose_WaveDbClickEvent);
-            vmiFreqWave1.WaveClickEvent += new WaveClickEventHandler(MELVOROVectorCompose_WaveClickEvent);
-            vmiFreqWave1.WaveDbClickEvent += new WaveDbClickEventHandler(MELVOROVectorCompose_WaveDbClickEvent);
             vmiTimeWave1.reset(ref ctrl);
             vmiFreqWave1.reset(ref ctrl);
             if (controller.vmiData == null) return;
             float maxVector = controller.vmiData.getMaxVectorVelocity();
             float maxTime = controller.m_curPoint.chns[3].m_MaxVelocitySeq * controller.vmiData.fileInfo.m_sampleInterval;
             lblMaxVector.Text = string.Format("合成最大速度：{0:F3} cm/s    时刻：{1:F1} ms", maxVector, maxTime);
-        }
-
-        private void MELVOROVectorCompose_WaveClickEvent(object sender, WaveClickEventArgs e)
-        {
-        }
-
-        private void MELVOROVectorCompose_WaveDbClickEvent(object sender, WaveDbClickEventArgs e)
-        {
         }
 
         private void MELVOROVectorCompose_FormClosed(object sender, FormClosedEventArgs e)

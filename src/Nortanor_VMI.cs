@@ -378,13 +378,13 @@ namespace ZalvoBex
             // The input is put in bit-reversed order first, so the butterflies below work in place
             // from short to long spans.
             bitrp(ref xreal, ref ximag, n);
-            double tmp = -2 * Math.PI / (float)n;
+            double tmp = 2 * Math.PI / (float)n;
             float zWrealTmp, zWimagTmp, zXrealTmp, zXimagTmp;
             zWrealTmp = Convert.ToSingle(Math.Cos(tmp));
             zWimagTmp = Convert.ToSingle(Math.Sin(tmp));
             Wreal.Add(1);
             Wimag.Add(0);
-            // The twiddles exp(-i*2*pi*k/n) are built by repeated multiplication, so float error
+            // The twiddles exp(i*2*pi*k/n) are built by repeated multiplication, so float error
             // grows with k. Only n/2 of them are needed.
             for (k = 1; k < n / 2; k++)
             {
@@ -395,7 +395,7 @@ namespace ZalvoBex
                 for (i = 0; i < n; i += m)  //每级有n/(m)个迭代
                     for (j = 0; j < m / 2; j++) //每个迭代中有m/2个蝶形运算，j为蝶形因子
                     {
-                        k = n * j / m;  //计算指数，旋转因子为w[k] = exp(-i*2*pi/N*k) = cos(2*pi/N*k) - j*sin(2*pi/N*k)
+                        k = n * j / m;  //计算指数，旋转因子为w[k] = exp(i*2*pi/N*k) = cos(2*pi/N*k) + j*sin(2*pi/N*k)
                         int p = i + j;
                         int q = p + m / 2;
                         float Wreal_t__ = Wreal[k];
@@ -520,8 +520,8 @@ namespace ZalvoBex
         }
         public CVMIAlogrithm m_alogrithm;
         /// <summary>
-        /// With an empty name, vmiData stays null, and m_analyseLog and m_curPoint then return
-        /// null.
+        /// With an empty name, or a file that loads no point, vmiData stays null, and
+        /// m_analyseLog and m_curPoint then return null.
         /// </summary>
         public CVMIController(string vmiFileName)
         {
@@ -533,6 +533,7 @@ namespace ZalvoBex
                 return;
             }
             vmiData = new CVMIData(vmiFileName);
+            if (vmiData.points.Count == 0) vmiData = null;
         }
     }
     class CVMIData

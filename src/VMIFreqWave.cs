@@ -210,7 +210,7 @@ namespace ZalvoBex
             // Stamps this control's channel, so handlers need not know which chart sent the event.
             e.Channel = this.m_channelId;
             // Notify everyone
-            WaveClickEvent(this, e);
+            if (WaveClickEvent != null) WaveClickEvent(this, e);
         }
 
         public event WaveDbClickEventHandler WaveDbClickEvent;
@@ -231,7 +231,7 @@ namespace ZalvoBex
         protected virtual void OnWaveDbClickEvent(WaveDbClickEventArgs e)
         {
             // Notify everyone
-            WaveDbClickEvent(this, e);
+            if (WaveDbClickEvent != null) WaveDbClickEvent(this, e);
         }
         /// <summary>
         /// 重置 - 更新数据后会做此操作
@@ -282,13 +282,14 @@ namespace ZalvoBex
                 g.TranslateTransform(0, height); //原点移动到底部
                 Pen p = new Pen(coordinateLineColor, 1);
                 g.DrawLine(p, width, 0, width - 10, 0);
-                // The scale follows the point's maxFYval, or channel 3's own max for channel 3.
+                // The scale follows the point's maxFYval, or the channel's own max, as the curve
+                // does, when fillwave is set and always for channel 3.
                 if (controller != null && controller.m_curPoint != null)
                 {
                     FMaxVelocity = controller.m_curPoint.maxFYval;
-                    if (3 == channelId)
+                    if (3 == channelId || fillwave)
                     {
-                        FMaxVelocity = controller.m_curPoint.chns[3].m_FMaxVelocity;
+                        FMaxVelocity = controller.m_curPoint.chns[channelId].m_FMaxVelocity;
                     }
                 }
                 int i = 0;
@@ -307,6 +308,7 @@ namespace ZalvoBex
                 stringFormat.Alignment = StringAlignment.Near;
                 textRanfle.X = 0;
                 textRanfle.Y = -(stepHeight * i);
+                p.Dispose();
             }
         }
         /// <summary>
@@ -570,7 +572,7 @@ namespace ZalvoBex
                 backBrush.Color = titleColor;
                 textRanfle.Y = 5;
                 g.DrawString(s, titleFont, backBrush, textRanfle, stringFormat);
-                if (controller != null)
+                if (controller != null && controller.vmiData != null)
                 {
                     textRanfle.Y += 25;
                     s = string.Format("波形扩展：x{0}", controller.vmiData.points[controller.m_curPointIdx].chns[channelId].m_waveExpandMultiple);
@@ -579,9 +581,9 @@ namespace ZalvoBex
                     s = string.Format("幅值放大：x{0}", 1);
                     g.DrawString(s, commonFont, backBrush, textRanfle, leftformat);
                     textRanfle.Y += 30;
-                    // Mouse x in graph pixels divided by pixels per Hz; at 0.556 px/Hz, x 139
-                    // reads 250 Hz.
-                    s = string.Format("F:{0:N2}Hz", mousePos / xdivPix);
+                    // Mouse x in graph pixels, less the pan offset, divided by pixels per Hz; at
+                    // 0.556 px/Hz, x 139 reads 250 Hz.
+                    s = string.Format("F:{0:N2}Hz", (mousePos - curChnData.m_freqMoveCnt) / xdivPix);
                     g.DrawString(s, commonFont, backBrush, textRanfle, leftformat);
                     textRanfle.Y += 15;
                 }
@@ -691,6 +693,10 @@ namespace ZalvoBex
         /// </summary>
         private void pictureBoxGraph_Click(object sender, EventArgs e)
         {
+            if (controller == null)
+            {
+                return;
+            }
             // The selection is set before the event is raised so that handlers see it. The bottom
             // strip uses backColorHSel for the selected channel on its next paint.
             controller.m_curChnIdx = this.channelId;
@@ -732,6 +738,10 @@ namespace ZalvoBex
         {
             // Also wired to the graph's DoubleClick; there, Click has already raised
             // WaveClickEvent first.
+            if (controller == null)
+            {
+                return;
+            }
             controller.m_curChnIdx = this.channelId;
             OnWaveDbClickEvent(new WaveDbClickEventArgs());
         }

@@ -53,7 +53,8 @@ namespace ZalvoBex
         private float startTime = 0;
         private float endTime = 100;
         /// <summary>
-        /// The one-level undo range for a cut. Both values start at 0.
+        /// The one-level undo range for a cut. Both values start at 0, and undo does nothing
+        /// until a cut has set them.
         /// </summary>
         private float HisTorystartTime = 0;
         private float HisToryendTime = 0;
@@ -106,13 +107,13 @@ namespace ZalvoBex
         {
             // Filled in here so that handlers know which channel's panel raised the event.
             e.Channel = this.m_channelId;
-            WaveClickEvent(this, e);
+            if (WaveClickEvent != null) WaveClickEvent(this, e);
         }
 
         public event WaveDbClickEventHandler WaveDbClickEvent;
         protected virtual void OnWaveDbClickEvent(WaveDbClickEventArgs e)
         {
-            WaveDbClickEvent(this, e);
+            if (WaveDbClickEvent != null) WaveDbClickEvent(this, e);
         }
         #endregion
 
@@ -284,6 +285,7 @@ namespace ZalvoBex
                                     sfe.LineAlignment = StringAlignment.Near;
                                     sfe.Alignment = StringAlignment.Near;
                                     g.DrawString(strCoordinate, font, strBr, strRect, sfe);
+                                    pLine.Dispose();
                                 }
                             }
                         }
@@ -625,6 +627,7 @@ namespace ZalvoBex
 		        g.DrawLine(pWave, xpos, -height / 2, xpos, height / 2);
 	        }
 	        pWave.Dispose();
+	        pGrid.Dispose();
         }
 
         private void pictureBoxGraph_Click(object sender, EventArgs e)
@@ -680,12 +683,12 @@ namespace ZalvoBex
         private void rePaint()
         {
             startTime = controller.m_curPoint.chns[channelId].m_wavePartStartTime;//初始化坐标起始位置
-	        // Each expand step halves the visible span: the cut end time is divided by 2 to the
-	        // power of the expand count. For example, an end of 1000 ms at expand 2 gives 250 ms.
+	        // Each expand step halves the visible span: the cut span is divided by 2 to the power
+	        // of the expand count. For example, 0 to 1000 ms at expand 2 gives 0 to 250 ms.
 	        // If the result would not lie after startTime, endTime keeps its previous value.
-	        if (controller.m_curPoint.chns[channelId].m_wavePartEndTime / (1 << controller.m_curPoint.chns[channelId].m_waveExpandMultiple) > startTime)
+	        if (startTime + (controller.m_curPoint.chns[channelId].m_wavePartEndTime - startTime) / (1 << controller.m_curPoint.chns[channelId].m_waveExpandMultiple) > startTime)
 	        {
-		        endTime = controller.m_curPoint.chns[channelId].m_wavePartEndTime / (1 << controller.m_curPoint.chns[channelId].m_waveExpandMultiple);
+		        endTime = startTime + (controller.m_curPoint.chns[channelId].m_wavePartEndTime - startTime) / (1 << controller.m_curPoint.chns[channelId].m_waveExpandMultiple);
 	        }
             // This is the time-to-pixel scale that every panel uses. For example, 0 to 1000 ms
             // over a 280 px graph gives about 3.57 ms per pixel.
@@ -714,13 +717,13 @@ namespace ZalvoBex
         private void menuRIMoveLeft_Click(object sender, EventArgs e)
         {
             controller.vmiData.points[controller.m_curPointIdx].chns[channelId].m_moveLRCounter-=controller.m_sysConfig.waveMoveLRStep;
-            pictureBoxGraph.Refresh();
+            rePaint();
         }
 
         private void menuRIMoveRight_Click(object sender, EventArgs e)
         {
             controller.vmiData.points[controller.m_curPointIdx].chns[channelId].m_moveLRCounter+= controller.m_sysConfig.waveMoveLRStep;
-            pictureBoxGraph.Refresh();
+            rePaint();
         }
 
         private void menuRIWavePartSetStart_Click(object sender, EventArgs e)
@@ -749,9 +752,10 @@ namespace ZalvoBex
         private void menuRIWavePartCut_Click(object sender, EventArgs e)
         {
             CVMIChannel chn = controller.vmiData.points[controller.m_curPointIdx].chns[channelId];
-            // Cuts only when both markers lie strictly inside the visible range; otherwise nothing
-            // happens. The range saved for undo is one level deep, so a second cut overwrites it.
-            if ((wavePartStartTm > startTime) && (wavePartEndTm < endTime))
+            // Cuts only when both markers lie strictly inside the visible range, the start before
+            // the end; otherwise nothing happens. The range saved for undo is one level deep, so a
+            // second cut overwrites it.
+            if ((wavePartStartTm > startTime) && (wavePartEndTm < endTime) && (wavePartStartTm < wavePartEndTm))
             {
                 this.HisTorystartTime = startTime;
                 this.HisToryendTime = endTime;
@@ -768,6 +772,7 @@ namespace ZalvoBex
         private void menuRICancelWavePartCut_Click(object sender, EventArgs e)
         {
             CVMIChannel chn = controller.vmiData.points[controller.m_curPointIdx].chns[channelId];
+            if (this.HisToryendTime <= this.HisTorystartTime) return;
             // Undo restores the single saved range. The markers are then reset to their defaults.
             chn.m_wavePartStartTime = this.HisTorystartTime;
             chn.m_wavePartEndTime = this.HisToryendTime;
@@ -794,6 +799,7 @@ namespace ZalvoBex
             {
                 chn.tData[Idx] = chn.tSrcData[Idx];
             }
+            WaveRecory(channelId);
             controller.m_curPoint.getYlimit();
             reset(ref ctrl);
             rePaint();

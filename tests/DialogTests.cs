@@ -156,6 +156,10 @@ namespace ZalvoBex.Tests
         [Fact]
         public void VectorComposeShowsTheComposedPeakAndLeavesTheSelectedChannel()
         {
+            // With no recording open it shows empty curves.
+            Directory.Delete(AppFiles.NewProject(), true);
+            using (MELVOROMain main = Ui.OpenMain())
+                Ui.Modal(() => Ui.Click(main, "tsbMuxWave"), f => f.Close());
             AppFiles.NewProject();
             using (MELVOROMain main = Ui.OpenMain())
             {
@@ -173,6 +177,7 @@ namespace ZalvoBex.Tests
                     Assert.Equal(3, wave.m_channelId);
                     Ui.Call(wave, "pictureBoxGraph_Click");
                     Ui.Call(f.Controls.OfType<VMIFreqWave>().Single(), "pictureBoxGraph_Click");
+                    Ui.Call(f.Controls.OfType<VMIFreqWave>().Single(), "pictureBoxRight_DoubleClick");
                     f.Close();
                 });
                 Assert.Equal(1, controller.m_curChnIdx);

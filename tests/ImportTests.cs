@@ -8,6 +8,12 @@ namespace ZalvoBex.Tests
 {
     public class ImportTests
     {
+        private static void Select(ListView files, string name)
+        {
+            foreach (ListViewItem item in files.Items) item.Selected = false;
+            files.Items.Cast<ListViewItem>().Single(item => item.Text == name).Selected = true;
+        }
+
         [Fact]
         public void LoadingARecordingReadsItsHeaderTurnsSamplesIntoVelocityAndComposesTheVector()
         {
@@ -35,11 +41,17 @@ namespace ZalvoBex.Tests
         }
 
         [Fact]
-        public void AFileWithAnotherSignatureLoadsNoPoint()
+        public void AFileWithAnotherSignatureLoadsNoPointAndOpeningItSaysSo()
         {
             string file = Path.Combine(AppFiles.NewProject(), "BAD.VMI");
             Vmi.Write(file, 64, 1, (c, j) => 100, signature: "OTHERSIG");
             Assert.Empty(new CVMIData(file).points);
+            using (MELVOROMain main = Ui.OpenMain())
+            {
+                var seen = Ui.Modal(() => Select(Ui.Field<ListView>(main, "lvWaveView"), "BAD.VMI"), Ui.Press(DialogResult.OK));
+                Assert.Equal("错误|该文件可能已经损坏！", seen[0]);
+                Assert.Null(Ui.Field<CVMIController>(main, "controller").m_curPoint);
+            }
         }
 
         [Fact]
@@ -50,7 +62,7 @@ namespace ZalvoBex.Tests
             if (Directory.Exists(src)) Directory.Delete(src, true);
             Directory.CreateDirectory(src);
             Vmi.Write(Path.Combine(src, "P1.VMI"), 1024, 1, Vmi.Sine(256, 1, 1000, 2000, 3000));
-            Vmi.Write(Path.Combine(src, "P2.VMI"), 1024, 1, Vmi.Sine(256, 1, 3000, 2000, 1000));
+            Vmi.Write(Path.Combine(src, "p2.vmi"), 1024, 1, Vmi.Sine(256, 1, 3000, 2000, 1000));
             File.WriteAllText(Path.Combine(src, "notes.txt"), "x");
             string empty = Path.Combine(Path.GetTempPath(), "blast8");
             Directory.CreateDirectory(empty);
@@ -60,14 +72,14 @@ namespace ZalvoBex.Tests
             {
                 var seen = Ui.Modal(() => Ui.Click(main, "tsbImport"), Ui.PickFile(Path.Combine(src, "notes.txt")), Ui.Press(DialogResult.OK));
                 Assert.Equal("提示|blast7导入成功！", seen[1]);
-                Assert.Equal(new[] { "P1.VMI", "P2.VMI" }, Directory.GetFiles(Path.Combine(AppFiles.Data, "blast7"), "*").Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Equal(new[] { "P1.VMI", "p2.vmi" }, Directory.GetFiles(Path.Combine(AppFiles.Data, "blast7"), "*").Select(Path.GetFileName).OrderBy(n => n));
                 ComboBox projects = Ui.Field<ComboBox>(main, "cbPrjList");
                 Assert.Equal("blast7", projects.Text);
                 ListView files = Ui.Field<ListView>(main, "lvWaveView");
                 Assert.Equal(2, files.Items.Count);
+                Select(files, "P1.VMI");
                 Assert.Equal(Vmi.Velocity(1000).ToString("F3"), Ui.Field<TextBox>(main, "txtMaxR").Text);
-                files.Items[0].Selected = false;
-                files.Items[1].Selected = true;
+                Select(files, "p2.vmi");
                 Assert.Equal(Vmi.Velocity(3000).ToString("F3"), Ui.Field<TextBox>(main, "txtMaxR").Text);
 
                 // The same folder again copies nothing and says nothing.
@@ -79,8 +91,7 @@ namespace ZalvoBex.Tests
                 Assert.Equal("错误|blast8中没有测点数据文件，请重新选择目录", seen[1]);
                 Assert.False(Directory.Exists(Path.Combine(AppFiles.Data, "blast8")));
                 // The refusal leaves blast7 open: its other recording still opens.
-                files.Items[1].Selected = false;
-                files.Items[0].Selected = true;
+                Select(files, "P1.VMI");
                 Assert.Equal(Vmi.Velocity(1000).ToString("F3"), Ui.Field<TextBox>(main, "txtMaxR").Text);
             }
         }

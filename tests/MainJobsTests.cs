@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -79,6 +80,15 @@ namespace ZalvoBex.Tests
         [Fact]
         public void ViewModesEnableTheirCommandsAndCurvesSelectAndToggleTheirChannel()
         {
+            // Before any recording is open, a click on a spectrum selects nothing.
+            Directory.Delete(AppFiles.NewProject(), true);
+            using (MELVOROMain main = Ui.OpenMain())
+            {
+                Ui.Click(main, "MenuIFreqCurve");
+                Ui.Call(Freq(main, 1), "pictureBoxGraph_Click");
+                Ui.Call(Freq(main, 1), "pictureBoxRight_DoubleClick");
+                Assert.Equal(0, Ui.Field<int>(main, "curOpChn"));
+            }
             AppFiles.NewProject();
             using (MELVOROMain main = Ui.OpenMain())
             {
@@ -111,9 +121,19 @@ namespace ZalvoBex.Tests
             }
         }
 
-        private static void SetMouse(VMITimeWave wave, float x)
+        private static void SetMouse(Control wave, float x)
         {
-            typeof(VMITimeWave).GetField("mousePos", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(wave, x);
+            wave.GetType().GetField("mousePos", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(wave, x);
+        }
+
+        /// <summary>The spectrum's readout panel with the cursor at x.</summary>
+        private static Bitmap Readout(VMIFreqWave wave, float x)
+        {
+            SetMouse(wave, x);
+            Control panel = wave.Controls.Find("pictureBoxRight", true)[0];
+            Bitmap bmp = new Bitmap(panel.Width, panel.Height);
+            panel.DrawToBitmap(bmp, new Rectangle(0, 0, panel.Width, panel.Height));
+            return bmp;
         }
 
         [Fact]
@@ -123,6 +143,9 @@ namespace ZalvoBex.Tests
             using (MELVOROMain main = Ui.OpenMain())
             {
                 CVMIChannel chn = Controller(main).m_curPoint.chns[0];
+                // Undo before any cut keeps the whole record.
+                Ui.Click(main, "tsmWaveRedo");
+                Assert.Equal(1000, chn.m_wavePartEndTime);
                 Ui.Click(main, "tsbExpand");
                 Ui.Click(main, "tsbExpand");
                 Ui.Click(main, "tsbCompress");
@@ -141,18 +164,34 @@ namespace ZalvoBex.Tests
                 Ui.Click(main, "tsmWaveCut");
                 Assert.Equal(40 * 2 * msPerPixel, chn.m_wavePartStartTime, 2);
                 Assert.Equal(120 * 2 * msPerPixel, chn.m_wavePartEndTime, 2);
+                // Expanding the cut halves its span from its start.
+                Ui.Click(main, "tsbExpand");
+                Assert.Equal(40 * 2 * msPerPixel, Ui.Field<float>(wave, "startTime"), 2);
+                Assert.Equal(80 * 2 * msPerPixel, Ui.Field<float>(wave, "endTime"), 2);
+                Ui.Click(main, "tsbCompress");
                 Ui.Click(main, "tsmWaveRedo");
                 Assert.Equal(0, chn.m_wavePartStartTime);
                 Assert.Equal(1000, chn.m_wavePartEndTime);
 
                 Ui.Click(wave, "menuRIExpand");
+                Ui.Click(main, "tsbIntergrade");
                 Ui.Click(wave, "menuRIRecoveryPoint");
                 Assert.Equal(0, chn.m_waveExpandMultiple);
+                Assert.Equal(0, wave.curCalculusStatus);
                 Ui.Click(main, "tsbIntergrade");
                 Ui.Click(main, "tsbRight");
                 Ui.Click(main, "tsbUndoAll");
                 Assert.Equal(new[] { 0, 0, 0 }, new[] { chn.m_moveLRCounter, chn.m_waveExpandMultiple, wave.curCalculusStatus });
                 Assert.Equal(chn.tSrcData, chn.tData);
+
+                // A spectrum moved right reads the same frequency under the moved curve.
+                Ui.Click(main, "MenuIFreqCurve");
+                Bitmap still = Readout(Freq(main, 0), 100);
+                Ui.Click(main, "tsbRight");
+                Bitmap moved = Readout(Freq(main, 0), 110);
+                for (int y = 0; y < still.Height; y++)
+                    for (int x = 0; x < still.Width; x++)
+                        Assert.Equal(still.GetPixel(x, y), moved.GetPixel(x, y));
             }
         }
 
@@ -203,6 +242,10 @@ namespace ZalvoBex.Tests
             MELVOROMain main = Ui.OpenMain();
             Ui.Click(main, "menuFillWaveView");
             Assert.True(Time(main, 1).m_FillWave && Freq(main, 2).m_FillWave);
+            // The spectrum's scale follows its own peak, as its curve does.
+            Ui.Click(main, "MenuIFreqCurve");
+            Application.DoEvents();
+            Assert.Equal(Controller(main).m_curPoint.chns[1].m_FMaxVelocity, Freq(main, 1).m_FwMaxVelocity);
             Ui.Click(main, "menuFillWaveView");
             Assert.False(Time(main, 1).m_FillWave);
             Ui.Click(main, "tsmQuit");

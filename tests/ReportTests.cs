@@ -117,6 +117,47 @@ namespace ZalvoBex.Tests
         }
 
         [Fact]
+        public void ChartsDrawTheWholeWindowOfTheCurveAndAnExpandedCutStillPrints()
+        {
+            string dir = AppFiles.NewProject();
+            using (MELVOROMain main = Ui.OpenMain())
+            {
+                PageSetup(main, f => { });
+                CReportLayoutArgs args;
+                CVMIReport.ReadReportLayout(out args, "report.cfg");
+                // Between one and two samples per pixel of the chart; the recordings differ only
+                // in their last fifth, by the period of a square wave.
+                int count = args.Layout.ReportWidth * 19 / 10;
+                CVMIData[] data = new CVMIData[2];
+                for (int k = 0; k < 2; k++)
+                {
+                    string file = Path.Combine(dir, "W" + k + ".VMI");
+                    Vmi.Write(file, count, 1, (c, j) => (short)(j < count * 4 / 5 ? 0 : (j / (4 + 2 * k)) % 2 == 0 ? 3000 : -3000));
+                    data[k] = new CVMIData(file);
+                }
+                Func<int, Bitmap> page = k => DrawPage(new CVMIReport(args, "none", "none", data[k], 0));
+                Bitmap[] pages = { page(0), page(1) };
+                float memYpos = (float)typeof(CVMIReport).GetField("memYpos", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(new CVMIReport(args, "none", "none", data[0], 0));
+                Assert.False(SameRows(pages[0], pages[1], (int)(memYpos * pages[0].Height / args.PaperHeight), pages[0].Height));
+
+                // A cut of the last quarter shows its own samples.
+                string chart = Path.Combine(AppFiles.Base, "chn0.bmp");
+                byte[][] bmps = new byte[2][];
+                for (int k = 0; k < 2; k++)
+                {
+                    CVMIChannel chn = data[k].points[0].chns[0];
+                    chn.m_wavePartStartTime = chn.m_wavePartEndTime * 3 / 4;
+                    chn.m_wavePartEndTime = chn.m_wavePartEndTime * 99 / 100;
+                    new CVMIReport(args, "none", "none", data[k], 0).SaveBmpImages();
+                    bmps[k] = File.ReadAllBytes(chart);
+                }
+                Assert.NotEqual(bmps[0], bmps[1]);
+                data[0].points[0].chns[0].m_waveExpandMultiple = 2;
+                Assert.True(System.Threading.Tasks.Task.Run(() => page(0)).Wait(60000));
+            }
+        }
+
+        [Fact]
         public void PrintSendsThePageToTheDefaultPrinterWhichWritesItAsPdf()
         {
             AppFiles.NewProject();
@@ -150,6 +191,9 @@ namespace ZalvoBex.Tests
                     Assert.Equal(freq.Size, time.Size);
                     Assert.True(time.Width > 1000);
                 }
+                // The same name again: the dialog asks, and the files are replaced.
+                seen = Ui.Modal(() => Ui.Click(main, "tsbExportBmp"), Ui.PickFile(target), Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK));
+                Assert.Equal("|Bmp图片导出成功 !!", seen[2]);
             }
         }
 
@@ -164,6 +208,8 @@ namespace ZalvoBex.Tests
                 var seen = Ui.Modal(() => Ui.Click(main, "emfTsmExport"), Ui.PickFile(target), Ui.Press(DialogResult.OK));
                 Assert.Equal("|Emf图片导出成功 !", seen[1]);
                 Assert.True(File.Exists(target));
+                seen = Ui.Modal(() => Ui.Click(main, "emfTsmExport"), Ui.PickFile(target), Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK));
+                Assert.Equal("|Emf图片导出成功 !", seen[2]);
             }
         }
 
