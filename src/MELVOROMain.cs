@@ -370,8 +370,9 @@ namespace ZalvoBex
                 {
                     tWaveList[i].reset(ref controller2);
                     fWaveList[i].reset(ref controller2);
+                    tWaveList[i].Refresh();
+                    fWaveList[i].Refresh();
                 }
-                reLayout();
                 MessageBox.Show("该文件可能已经损坏！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

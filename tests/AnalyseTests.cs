@@ -21,11 +21,12 @@ namespace ZalvoBex.Tests
             double[] k = { 2.0, 1.6, 1.2 };
             double alpha = 1.5;
             float[,] rq = { { 10, 8 }, { 20, 27 }, { 40, 64 } };
+            string[] names = { "S0.VMI", "S1.VMI", "s2.vmi" };
             for (int i = 0; i < 3; i++)
             {
                 double x = Math.Pow(rq[i, 1], 1.0 / 3) / rq[i, 0];
                 int[] amp = k.Select(kk => (int)Math.Round(kk * Math.Pow(x, alpha) / Vmi.Velocity(1))).ToArray();
-                string file = Path.Combine(dir, "S" + i + ".VMI");
+                string file = Path.Combine(dir, names[i]);
                 Vmi.Write(file, 1024, 1, Vmi.Sine(256, 1, amp));
                 File.WriteAllLines(file + ".log", new[] { rq[i, 0].ToString(), rq[i, 1].ToString(), "2014-03-05", "14:30:20",
                     "0,0,0", "0,0,0", "1,1,1", "0,0,0", "0", "0" });
@@ -47,7 +48,7 @@ namespace ZalvoBex.Tests
                     f.Close();
                 });
                 File.Delete(Path.Combine(dir, "S1.VMI.log"));
-                File.WriteAllText(Path.Combine(dir, "S2.VMI.log"), "far\n64\n");
+                File.WriteAllText(Path.Combine(dir, "s2.vmi.log"), "far\n64\n");
                 Ui.Modal(() => Ui.Click(main, "MenuISaRegression"), f =>
                 {
                     Assert.StartsWith("可用测点少于两个", Ui.Find<TextBox>(f, "txtResult").Text);

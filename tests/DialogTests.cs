@@ -159,7 +159,7 @@ namespace ZalvoBex.Tests
             // With no recording open it shows empty curves.
             Directory.Delete(AppFiles.NewProject(), true);
             using (MELVOROMain main = Ui.OpenMain())
-                Ui.Modal(() => Ui.Click(main, "tsbMuxWave"), f => f.Close());
+                Ui.Modal(() => Ui.Click(main, "tsbMuxWave"), f => { Application.DoEvents(); f.Close(); });
             AppFiles.NewProject();
             using (MELVOROMain main = Ui.OpenMain())
             {
@@ -176,6 +176,7 @@ namespace ZalvoBex.Tests
                     VMITimeWave wave = f.Controls.OfType<VMITimeWave>().Single();
                     Assert.Equal(3, wave.m_channelId);
                     Ui.Call(wave, "pictureBoxGraph_Click");
+                    Ui.Call(wave, "pictureBoxRight_DoubleClick");
                     Ui.Call(f.Controls.OfType<VMIFreqWave>().Single(), "pictureBoxGraph_Click");
                     Ui.Call(f.Controls.OfType<VMIFreqWave>().Single(), "pictureBoxRight_DoubleClick");
                     f.Close();

@@ -157,6 +157,13 @@ namespace ZalvoBex.Tests
                 Ui.Click(wave, "menuRIMoveRight");
                 Ui.Click(wave, "menuRICompress");
                 float msPerPixel = 500f / wave.Controls.Find("pictureBoxGraph", true)[0].Width;
+                // An end marker before the start marker cuts nothing.
+                SetMouse(wave, 120);
+                Ui.Click(wave, "menuRIWavePartSetStart");
+                SetMouse(wave, 40);
+                Ui.Click(wave, "menuRIWavePartSetEnd");
+                Ui.Click(main, "tsmWaveCut");
+                Assert.Equal(0, chn.m_wavePartStartTime);
                 SetMouse(wave, 40);
                 Ui.Click(wave, "menuRIWavePartSetStart");
                 SetMouse(wave, 120);

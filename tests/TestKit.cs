@@ -93,6 +93,24 @@ namespace ZalvoBex.Tests
     /// <summary>Drives the program's windows as a user would, answering the modal windows it opens.</summary>
     internal static class Ui
     {
+        private static Exception unhandled;
+
+        /// <summary>
+        /// A window's unhandled exception, which the program would show in its error dialog,
+        /// fails the click or modal run that caused it.
+        /// </summary>
+        static Ui()
+        {
+            Application.ThreadException += (s, e) => unhandled = unhandled ?? e.Exception;
+        }
+
+        private static void Check()
+        {
+            Exception ex = unhandled;
+            unhandled = null;
+            if (ex != null) throw new Exception("unhandled in a window", ex);
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
@@ -108,12 +126,14 @@ namespace ZalvoBex.Tests
             object o = Field<object>(owner, item);
             if (o is ToolStripItem) ((ToolStripItem)o).PerformClick();
             else ((Button)o).PerformClick();
+            Check();
         }
 
         public static void Call(object owner, string method)
         {
             owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(owner, new object[] { owner, EventArgs.Empty });
+            Check();
         }
 
         /// <summary>
@@ -154,6 +174,7 @@ namespace ZalvoBex.Tests
             timer.Start();
             try { act(); }
             finally { timer.Stop(); timer.Dispose(); }
+            Check();
             if (failure != null) throw new Exception("answering a window failed", failure);
             Assert.True(queue.Count == 0, "windows never opened: " + queue.Count + "; seen: " + string.Join("; ", titles));
             return titles;
