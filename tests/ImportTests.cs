@@ -43,13 +43,17 @@ namespace ZalvoBex.Tests
         [Fact]
         public void AFileWithAnotherSignatureLoadsNoPointAndOpeningItSaysSo()
         {
-            string file = Path.Combine(AppFiles.NewProject(), "BAD.VMI");
+            string dir = AppFiles.NewProject();
+            foreach (string f in Directory.GetFiles(dir)) File.Delete(f);
+            string file = Path.Combine(dir, "BAD.VMI");
             Vmi.Write(file, 64, 1, (c, j) => 100, signature: "OTHERSIG");
             Assert.Empty(new CVMIData(file).points);
-            using (MELVOROMain main = Ui.OpenMain())
+            MELVOROMain main = null;
+            // The start opens the first recording twice: once for the project, once for the list.
+            var seen = Ui.Modal(() => main = Ui.OpenMain(), Ui.Press(DialogResult.OK), Ui.Press(DialogResult.OK));
+            using (main)
             {
-                var seen = Ui.Modal(() => Select(Ui.Field<ListView>(main, "lvWaveView"), "BAD.VMI"), Ui.Press(DialogResult.OK));
-                Assert.Equal("错误|该文件可能已经损坏！", seen[0]);
+                Assert.Equal("错误|该文件可能已经损坏！", seen[1]);
                 Assert.Null(Ui.Field<CVMIController>(main, "controller").m_curPoint);
             }
         }
