@@ -196,9 +196,7 @@ namespace ZalvoBex.Tests
                 Bitmap still = Readout(Freq(main, 0), 100);
                 Ui.Click(main, "tsbRight");
                 Bitmap moved = Readout(Freq(main, 0), 110);
-                for (int y = 0; y < still.Height; y++)
-                    for (int x = 0; x < still.Width; x++)
-                        Assert.Equal(still.GetPixel(x, y), moved.GetPixel(x, y));
+                Assert.True(Ui.SameRows(still, moved, 0, still.Height));
             }
         }
 

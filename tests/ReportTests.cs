@@ -81,14 +81,6 @@ namespace ZalvoBex.Tests
             return new Bitmap(preview.GetPreviewPageInfo().Single().Image);
         }
 
-        private static bool SameRows(Bitmap a, Bitmap b, int y0, int y1)
-        {
-            for (int y = y0; y < y1; y++)
-                for (int x = 0; x < a.Width; x++)
-                    if (a.GetPixel(x, y) != b.GetPixel(x, y)) return false;
-            return true;
-        }
-
         [Fact]
         public void PreviewNeedsTheConfigurationThenShowsThePageWhoseTableHoldsTheChannelValues()
         {
@@ -111,8 +103,8 @@ namespace ZalvoBex.Tests
                 Bitmap after = DrawPage(report);
                 // The charts start below the table: only the table's rows change.
                 int tableBottom = (int)(memYpos * before.Height / args.PaperHeight);
-                Assert.False(SameRows(before, after, 0, tableBottom));
-                Assert.True(SameRows(before, after, tableBottom, before.Height));
+                Assert.False(Ui.SameRows(before, after, 0, tableBottom));
+                Assert.True(Ui.SameRows(before, after, tableBottom, before.Height));
             }
         }
 
@@ -135,10 +127,11 @@ namespace ZalvoBex.Tests
                     Vmi.Write(file, count, 1, (c, j) => (short)(j < count * 4 / 5 ? 0 : (j / (4 + 2 * k)) % 2 == 0 ? 3000 : -3000));
                     data[k] = new CVMIData(file);
                 }
-                Func<int, Bitmap> page = k => DrawPage(new CVMIReport(args, "none", "none", data[k], 0));
-                Bitmap[] pages = { page(0), page(1) };
-                float memYpos = (float)typeof(CVMIReport).GetField("memYpos", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(new CVMIReport(args, "none", "none", data[0], 0));
-                Assert.False(SameRows(pages[0], pages[1], (int)(memYpos * pages[0].Height / args.PaperHeight), pages[0].Height));
+                CVMIReport printed = new CVMIReport(args, "none", "none", data[0], 0);
+                Bitmap[] pages = { DrawPage(printed), DrawPage(new CVMIReport(args, "none", "none", data[1], 0)) };
+                // The charts start below the table, where _printTabler left memYpos.
+                float memYpos = (float)typeof(CVMIReport).GetField("memYpos", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(printed);
+                Assert.False(Ui.SameRows(pages[0], pages[1], (int)(memYpos * pages[0].Height / args.PaperHeight), pages[0].Height));
 
                 // A cut of the last quarter shows its own samples.
                 string chart = Path.Combine(AppFiles.Base, "chn0.bmp");
@@ -153,7 +146,7 @@ namespace ZalvoBex.Tests
                 }
                 Assert.NotEqual(bmps[0], bmps[1]);
                 data[0].points[0].chns[0].m_waveExpandMultiple = 2;
-                Assert.True(System.Threading.Tasks.Task.Run(() => page(0)).Wait(60000));
+                Assert.True(System.Threading.Tasks.Task.Run(() => DrawPage(new CVMIReport(args, "none", "none", data[0], 0))).Wait(60000));
             }
         }
 

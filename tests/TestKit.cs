@@ -195,6 +195,15 @@ namespace ZalvoBex.Tests
             };
         }
 
+        /// <summary>Whether rows y0 to y1 of two pictures of one size hold the same pixels.</summary>
+        public static bool SameRows(System.Drawing.Bitmap a, System.Drawing.Bitmap b, int y0, int y1)
+        {
+            for (int y = y0; y < y1; y++)
+                for (int x = 0; x < a.Width; x++)
+                    if (a.GetPixel(x, y) != b.GetPixel(x, y)) return false;
+            return true;
+        }
+
         public static MELVOROMain OpenMain()
         {
             MELVOROMain main = new MELVOROMain("");
