@@ -5,7 +5,7 @@ namespace ZalvoBex
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.MenuStrip mainMenu;
         private System.Windows.Forms.ToolStripMenuItem MenuIFile;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tsmOpenProject;
         private System.Windows.Forms.ToolStripMenuItem tsmSave;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem menuIOutput;
@@ -169,7 +169,7 @@ namespace ZalvoBex
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MELVOROMain));
             this.mainMenu = new System.Windows.Forms.MenuStrip();
             this.MenuIFile = new System.Windows.Forms.ToolStripMenuItem();
-            this.ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmOpenProject = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmSave = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.menuIOutput = new System.Windows.Forms.ToolStripMenuItem();
@@ -358,7 +358,7 @@ namespace ZalvoBex
             // MenuIFile
             // 
             this.MenuIFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ToolStripMenuItem,
+            this.tsmOpenProject,
             this.tsmSave,
             this.toolStripSeparator3,
             this.menuIOutput,
@@ -371,12 +371,12 @@ namespace ZalvoBex
             this.MenuIFile.Size = new System.Drawing.Size(58, 21);
             this.MenuIFile.Text = "文件(&F)";
             // 
-            // ToolStripMenuItem
+            // tsmOpenProject
             // 
-            this.ToolStripMenuItem.Name = "ToolStripMenuItem";
-            this.ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.ToolStripMenuItem.Text = "打开工程";
-            this.ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
+            this.tsmOpenProject.Name = "tsmOpenProject";
+            this.tsmOpenProject.Size = new System.Drawing.Size(152, 22);
+            this.tsmOpenProject.Text = "打开工程";
+            this.tsmOpenProject.Click += new System.EventHandler(this.tsmOpenProject_Click);
             // 
             // tsmSave
             // 
@@ -1225,7 +1225,7 @@ namespace ZalvoBex
             this.tsbImport.Name = "tsbImport";
             this.tsbImport.Size = new System.Drawing.Size(36, 36);
             this.tsbImport.Text = "导入";
-            this.tsbImport.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
+            this.tsbImport.Click += new System.EventHandler(this.tsmOpenProject_Click);
             // 
             // tsbSave
             // 

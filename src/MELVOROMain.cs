@@ -703,7 +703,7 @@ namespace ZalvoBex
         /// This imports a folder by copying its files into data\&lt;folder name&gt;. If a project
         /// with that name already exists, the import stops without a message and nothing is copied.
         /// </summary>
-        private void ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void tsmOpenProject_Click(object sender, EventArgs e)
         {            
             MyFileDialog openFileDialog1 = new MyFileDialog();           
             if (openFileDialog1.ShowDialog() == DialogResult.Cancel)

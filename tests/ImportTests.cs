@@ -88,7 +88,7 @@ namespace ZalvoBex.Tests
 
                 // The same folder again copies nothing and says nothing.
                 File.WriteAllText(Path.Combine(src, "P3.VMI"), "");
-                Ui.Modal(() => Ui.Click(main, "ToolStripMenuItem"), Ui.PickFile(Path.Combine(src, "P1.VMI")));
+                Ui.Modal(() => Ui.Click(main, "tsmOpenProject"), Ui.PickFile(Path.Combine(src, "P1.VMI")));
                 Assert.False(File.Exists(Path.Combine(AppFiles.Data, "blast7", "P3.VMI")));
 
                 seen = Ui.Modal(() => Ui.Click(main, "tsbImport"), Ui.PickFile(Path.Combine(empty, "notes.txt")), Ui.Press(DialogResult.OK));
