@@ -62,8 +62,8 @@ namespace ZalvoBex
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator17;
         private System.Windows.Forms.ToolStripMenuItem MenuISpectrumArgs;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
-        private System.Windows.Forms.ToolStripMenuItem MenuICancelSingleDefect;
-        private System.Windows.Forms.ToolStripMenuItem MenuICancelAllDefect;
+        private System.Windows.Forms.ToolStripMenuItem MenuIAutoPowerSpectrum;
+        private System.Windows.Forms.ToolStripMenuItem MenuIAutoCorrelation;
         private System.Windows.Forms.ToolStripMenuItem tsmWaveCut;
         private System.Windows.Forms.ToolStripMenuItem MenuIVectorCompose;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
@@ -209,8 +209,8 @@ namespace ZalvoBex
             this.menuIfftchange = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuISpectrumArgs = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
-            this.MenuICancelSingleDefect = new System.Windows.Forms.ToolStripMenuItem();
-            this.MenuICancelAllDefect = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuIAutoPowerSpectrum = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuIAutoCorrelation = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
             this.MenuIVectorCompose = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
@@ -611,8 +611,8 @@ namespace ZalvoBex
             this.menuIfftchange,
             this.MenuISpectrumArgs,
             this.toolStripSeparator6,
-            this.MenuICancelSingleDefect,
-            this.MenuICancelAllDefect,
+            this.MenuIAutoPowerSpectrum,
+            this.MenuIAutoCorrelation,
             this.toolStripSeparator8,
             this.MenuIVectorCompose,
             this.toolStripSeparator10,
@@ -672,19 +672,19 @@ namespace ZalvoBex
             this.toolStripSeparator6.Name = "toolStripSeparator6";
             this.toolStripSeparator6.Size = new System.Drawing.Size(145, 6);
             // 
-            // MenuICancelSingleDefect
+            // MenuIAutoPowerSpectrum
             // 
-            this.MenuICancelSingleDefect.Name = "MenuICancelSingleDefect";
-            this.MenuICancelSingleDefect.Size = new System.Drawing.Size(148, 22);
-            this.MenuICancelSingleDefect.Text = "自功率谱";
-            this.MenuICancelSingleDefect.Visible = false;
+            this.MenuIAutoPowerSpectrum.Name = "MenuIAutoPowerSpectrum";
+            this.MenuIAutoPowerSpectrum.Size = new System.Drawing.Size(148, 22);
+            this.MenuIAutoPowerSpectrum.Text = "自功率谱";
+            this.MenuIAutoPowerSpectrum.Visible = false;
             // 
-            // MenuICancelAllDefect
+            // MenuIAutoCorrelation
             // 
-            this.MenuICancelAllDefect.Name = "MenuICancelAllDefect";
-            this.MenuICancelAllDefect.Size = new System.Drawing.Size(148, 22);
-            this.MenuICancelAllDefect.Text = "自相关函数";
-            this.MenuICancelAllDefect.Visible = false;
+            this.MenuIAutoCorrelation.Name = "MenuIAutoCorrelation";
+            this.MenuIAutoCorrelation.Size = new System.Drawing.Size(148, 22);
+            this.MenuIAutoCorrelation.Text = "自相关函数";
+            this.MenuIAutoCorrelation.Visible = false;
             // 
             // toolStripSeparator8
             // 
