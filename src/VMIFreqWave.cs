@@ -426,7 +426,7 @@ namespace ZalvoBex
                 float stepPixCnt = step / perNum * pixPerHz;
                 int stepInv = 0;
                 int stepCntInv = 0;
-                float notepad = 0f;
+                float lastMajorTickX = 0f;
                 // One pass per Hz: left1 is the frequency and startLocX is its x. Positions left
                 // of the axis start are skipped but still counted, so labels keep the right values
                 // when panned left.
@@ -437,7 +437,7 @@ namespace ZalvoBex
                         if (left1 % step == 0 || left1 == 0)
                         {
                             g.DrawLine(mainPen, startLocX, 0, startLocX, textInvY);       //画主记号
-                            notepad = startLocX;
+                            lastMajorTickX = startLocX;
                             textRanfle.X = startLocX - coordinateStringSize * 2;
                             g.DrawString(left1.ToString("F0"), commonFont, stringBrush, textRanfle, stringFormat);//绘制文字  
                             stepCntInv = 1;
@@ -458,8 +458,8 @@ namespace ZalvoBex
                     startLocX += pixPerHz;
                 }
                 // Continues minor ticks from the last major tick to the right edge, which the
-                // back-fill cannot reach. notepad stays 0 if no major tick was drawn.
-                startLocX = notepad;
+                // back-fill cannot reach. lastMajorTickX stays 0 if no major tick was drawn.
+                startLocX = lastMajorTickX;
                 while (startLocX <= width)
                 {
                     g.DrawLine(mainPen, startLocX, 0, startLocX, textInvY1);       //画小记号从startLocXoffs开始稍微有些误差
