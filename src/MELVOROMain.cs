@@ -450,10 +450,7 @@ namespace ZalvoBex
         {
             // Filter cutoffs are applied to the selected channel only. The sample interval is
             // scaled by 1000 before it is passed to the filter routines.
-            float sampleLen, sampleInterval, SamplePointLen, fTemp;
-            sampleLen = controller.vmiData.fileInfo.m_recordTLen;
-            SamplePointLen = controller.m_curPoint.chns[controller.m_curChnIdx].fData.Count / 2;
-            fTemp = (float)(SamplePointLen * 1000) / sampleLen;
+            float sampleInterval;
 
             CVMIChannel curChn = controller.vmiData.points[controller.m_curPointIdx].chns[controller.m_curChnIdx];
             sampleInterval = controller.vmiData.fileInfo.m_sampleInterval * 1000;            
@@ -701,7 +698,7 @@ namespace ZalvoBex
             MyFileDialog openFileDialog1 = new MyFileDialog();           
             if (openFileDialog1.ShowDialog() == DialogResult.Cancel)
                 return;            
-            String prjPath, curProj, dataDir;
+            String prjPath, dataDir;
             dataDir = Path.GetDirectoryName(openFileDialog1.FileDlgFileName);
             if (string.IsNullOrEmpty(dataDir))
             {
@@ -984,7 +981,7 @@ namespace ZalvoBex
 
         private void tsbPrintview_Click(object sender, EventArgs e)
         {
-            CReportLayoutArgs layArgs = new CReportLayoutArgs();
+            CReportLayoutArgs layArgs;
             CVMIReport vi;
             bool result = CVMIReport.ReadReportLayout(out layArgs, "report.cfg");
             if (!result)
@@ -999,7 +996,7 @@ namespace ZalvoBex
         }
         private void tsbPrint_Click(object sender, EventArgs e)
         {
-            CReportLayoutArgs layArgs = new CReportLayoutArgs();
+            CReportLayoutArgs layArgs;
             CVMIReport vi;
             bool result = CVMIReport.ReadReportLayout(out layArgs, "report.cfg");
             if (!result)
@@ -1112,7 +1109,7 @@ namespace ZalvoBex
 
         private void tsbExportWord_Click(object sender, EventArgs e)
         {
-            CReportLayoutArgs layArgs = new CReportLayoutArgs();
+            CReportLayoutArgs layArgs;
             bool result = CVMIReport.ReadReportLayout(out layArgs, "report.cfg");
             if (!result)
             {
@@ -1171,8 +1168,7 @@ namespace ZalvoBex
         /// </summary>
         private void tsbExportBmp_Click(object sender, EventArgs e)
         {
-            CReportLayoutArgs layArgs = new CReportLayoutArgs();
-            CVMIReport.ReadReportLayout(out layArgs, "report.cfg");
+            CReportLayoutArgs layArgs;
             bool result = CVMIReport.ReadReportLayout(out layArgs, "report.cfg");
             if (!result)
             {
@@ -1226,8 +1222,7 @@ namespace ZalvoBex
         /// </summary>
         private void emfTsmExport_Click(object sender, EventArgs e)
         {
-            CReportLayoutArgs layArgs = new CReportLayoutArgs();
-            CVMIReport.ReadReportLayout(out layArgs, "report.cfg");
+            CReportLayoutArgs layArgs;
             bool result = CVMIReport.ReadReportLayout(out layArgs, "report.cfg");
             if (!result)
             {

@@ -436,7 +436,7 @@ namespace ZalvoBex
         {
             //一位一位倒位序
 
-            int i, j;
+            int i;
             int nv1 = 1, nv2, k = 0, mr;
 
             // k ends as log2(n) for a power of two, which is the number of bits to reverse.
@@ -576,7 +576,7 @@ namespace ZalvoBex
             bool retVal = false;
             int bytesInt = 4, bytesSgl = 4;
             int bytesShort = 2;
-            int offset = 0, cnt = 0, buflen = 0;
+            int offset = 0, buflen = 0;
             // The type is chosen only from the last four characters of the name,
             // case-insensitively. A name shorter than four characters makes Substring throw.
             if (filename.Substring(filename.Length - 4).ToUpper().Equals(VMMFileSuffix))
