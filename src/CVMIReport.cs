@@ -65,9 +65,9 @@ namespace ZalvoBex
             pageSetting = new PageSettings();
             printDoc.DefaultPageSettings.PaperSize = new PaperSize("PaperA4",
                 LayoutArgs.PaperWidth, LayoutArgs.PaperHeight);
-            // RawKind 9 is the A4 paper kind, so printers that pick paper by kind choose A4 rather
-            // than a custom size.
-            printDoc.DefaultPageSettings.PaperSize.RawKind = 9;
+            // The A4 paper kind lets printers that pick paper by kind choose A4 rather than a
+            // custom size.
+            printDoc.DefaultPageSettings.PaperSize.RawKind = (int)PaperKind.A4;
             // Every printed or previewed page is drawn by PrintDocument_PrintPage.
             printDoc.PrintPage += new PrintPageEventHandler(PrintDocument_PrintPage);
             printPrevDlg.Document = printDoc;

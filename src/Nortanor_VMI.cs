@@ -317,7 +317,6 @@ namespace ZalvoBex
         {
             int i, j, k, L, ip, le, le1, n;
             double ur, ui, wr, wi, tmpr, tmpi, t;
-            double PI = 3.1415926535897932384;
             n = Convert.ToInt32(Math.Pow(2, N));
             if (xinIm.Count < n || xinRe.Count < n)//确保输入数据量大于FFT的变换点数
                 return;
@@ -327,8 +326,8 @@ namespace ZalvoBex
                 le1 = le / 2;
                 ur = 1;
                 ui = 0;
-                wr = Math.Cos(PI / le1);
-                wi = -Math.Sin(PI / le1);
+                wr = Math.Cos(Math.PI / le1);
+                wi = -Math.Sin(Math.PI / le1);
                 for (j = 0; j < le1; j++)
                 {
                     for (i = j; i < n; i += le)
