@@ -602,10 +602,10 @@ namespace ZalvoBex
             // Free height is paper height minus memYpos, the bottom margin and the 30 px
             // footerSpace, shared by three charts. Example: (1123 - 500 - 76 - 30) / 3 = 172 px
             // each.
-            int cheight = (int)((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace)/3;
+            int cheight = ((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace)/3;
 
             RectangleF rect = new RectangleF();
-            Font font = new Font("宋体", (float)layout.BodySize, FontStyle.Regular,GraphicsUnit.Pixel);
+            Font font = new Font("宋体", layout.BodySize, FontStyle.Regular,GraphicsUnit.Pixel);
             Pen pen = new Pen(Color.Black, 0.1f);
             StringFormat strFormat = new StringFormat();
             strFormat.LineAlignment = StringAlignment.Center;
@@ -703,7 +703,7 @@ namespace ZalvoBex
             }
 
             float Xpos = LayoutArgs.MarginLeft, Ypos = LayoutArgs.MarginTop + layout.TitleHeight;
-            Font font = new Font("宋体", (float)layout.BodySize, FontStyle.Regular, GraphicsUnit.Pixel);
+            Font font = new Font("宋体", layout.BodySize, FontStyle.Regular, GraphicsUnit.Pixel);
             Pen pen = new Pen(Color.Black, 0.1f);
             StringFormat strFormat = new StringFormat();
             strFormat.LineAlignment = StringAlignment.Center;
@@ -714,10 +714,10 @@ namespace ZalvoBex
             Ypos = LayoutArgs.MarginTop + layout.TitleHeight;
             rect.X = Xpos;
             rect.Y = Ypos;
-            rect.Height = (float)layout.RowHeight;
+            rect.Height = layout.RowHeight;
             // Row one uses twelfths of the table width: label 1/12 then value 3/12, three times,
             // for 12/12 in total. With a 720 px table a label is 60 px and a value 180 px.
-            rect.Width= (float)(tableWidth/12);
+            rect.Width= tableWidth/12;
             graph.DrawRectangle(pen,Xpos,Ypos, rect.Width,layout.RowHeight);
             graph.DrawString("工程名称", font, Brushes.Black, rect, strFormat);
             Xpos += rect.Width;
@@ -728,9 +728,9 @@ namespace ZalvoBex
             // tableWidth / 4 for the text. Both come to the same width except for integer
             // rounding.
             graph.DrawRectangle(pen, Xpos, Ypos, 3 * rect.Width, layout.RowHeight);
-            rect.Width = (float)(tableWidth/4);
+            rect.Width = tableWidth/4;
             graph.DrawString(cs, font, Brushes.Black, rect, strFormat);
-            rect .Width= (float)(tableWidth/12);
+            rect .Width= tableWidth/12;
 
             Xpos += 3 * rect.Width;
             rect.X = Xpos;
@@ -742,9 +742,9 @@ namespace ZalvoBex
             cs = t3 + '-' + t4;
             rect.X = Xpos;
             graph.DrawRectangle(pen, Xpos, Ypos, 3 * rect.Width, layout.RowHeight);
-            rect.Width = (float)(tableWidth / 4);
+            rect.Width = tableWidth / 4;
             graph.DrawString(cs, font, Brushes.Black, rect, strFormat);
-            rect.Width = (float)(tableWidth / 12);
+            rect.Width = tableWidth / 12;
 
             Xpos += 3 * rect.Width;
             rect.X = Xpos;
@@ -755,18 +755,18 @@ namespace ZalvoBex
             cs = s4;
             rect.X = Xpos;
             graph.DrawRectangle(pen, Xpos, Ypos, 3 * rect.Width, layout.RowHeight);
-            rect.Width = (float)(tableWidth / 4);
+            rect.Width = tableWidth / 4;
             graph.DrawString(cs, font, Brushes.Black, rect, strFormat);
-            rect.Width = (float)(tableWidth / 12);
+            rect.Width = tableWidth / 12;
             //第二行
             Xpos = LayoutArgs.MarginLeft;
             Ypos +=layout.RowHeight;
             rect.X = Xpos;
             rect.Y = Ypos;
-            rect.Height = (float)layout.RowHeight;
+            rect.Height = layout.RowHeight;
             // Row two uses label 1/12 plus value 2/12, four times, which again fills the full
             // width.
-            rect.Width = (float)(tableWidth / 12);
+            rect.Width = tableWidth / 12;
             graph.DrawRectangle(pen, Xpos, Ypos, rect.Width, layout.RowHeight);
             graph.DrawString("测试单位", font, Brushes.Black, rect, strFormat);
 
@@ -774,9 +774,9 @@ namespace ZalvoBex
             cs = s2;
             rect.X = Xpos;
             graph.DrawRectangle(pen, Xpos, Ypos, 2 * rect.Width, layout.RowHeight);
-            rect.Width = (float)(tableWidth /6);
+            rect.Width = tableWidth /6;
             graph.DrawString(cs, font, Brushes.Black, rect, strFormat);
-            rect.Width = (float)(tableWidth / 12);
+            rect.Width = tableWidth / 12;
 
             Xpos += 2 * rect.Width;
             rect.X = Xpos;
@@ -787,9 +787,9 @@ namespace ZalvoBex
             cs = s3;
             rect.X = Xpos;
             graph.DrawRectangle(pen, Xpos, Ypos, 2 * rect.Width, layout.RowHeight);
-            rect.Width = (float)(tableWidth / 6);
+            rect.Width = tableWidth / 6;
             graph.DrawString(cs, font, Brushes.Black, rect, strFormat);
-            rect.Width = (float)(tableWidth / 12);
+            rect.Width = tableWidth / 12;
 
             Xpos += 2 * rect.Width;
             rect.X = Xpos;
@@ -800,9 +800,9 @@ namespace ZalvoBex
             cs = t1;
             rect.X = Xpos;
             graph.DrawRectangle(pen, Xpos, Ypos, 2 * rect.Width, layout.RowHeight);
-            rect.Width = (float)(tableWidth / 6);
+            rect.Width = tableWidth / 6;
             graph.DrawString(cs, font, Brushes.Black, rect, strFormat);
-            rect.Width = (float)(tableWidth / 12);
+            rect.Width = tableWidth / 12;
 
             Xpos += 2 * rect.Width;
             rect.X = Xpos;
@@ -813,9 +813,9 @@ namespace ZalvoBex
             cs = t2;
             rect.X = Xpos;
             graph.DrawRectangle(pen, Xpos, Ypos, 2 * rect.Width, layout.RowHeight);
-            rect.Width = (float)(tableWidth / 6);
+            rect.Width = tableWidth / 6;
             graph.DrawString(cs, font, Brushes.Black, rect, strFormat);
-            rect.Width = (float)(tableWidth / 12);
+            rect.Width = tableWidth / 12;
 
             //3
             Xpos = LayoutArgs.MarginLeft;
@@ -824,10 +824,10 @@ namespace ZalvoBex
             Ypos +=(3*layout.RowHeight/2);
             rect.X = Xpos;
             rect.Y = Ypos;
-            rect.Height = (float)layout.RowHeight;
+            rect.Height = layout.RowHeight;
             // The axis table has six equal columns of tableWidth / 6: axis name, range,
             // sensitivity, main frequency, peak and peak time.
-            rect.Width = (float)(tableWidth / 6);
+            rect.Width = tableWidth / 6;
             
             graph.DrawRectangle(pen, Xpos, Ypos, rect.Width, layout.RowHeight);
             Xpos+= rect.Width;
@@ -882,8 +882,8 @@ namespace ZalvoBex
                 }
                 rect.X = Xpos;
                 rect.Y = Ypos;
-                rect.Height = (float)layout.RowHeight;
-                rect.Width = (float)(tableWidth / 6);
+                rect.Height = layout.RowHeight;
+                rect.Width = tableWidth / 6;
 
                 graph.DrawRectangle(pen, Xpos, Ypos, rect.Width, layout.RowHeight);
                 graph.DrawString(cs, font, Brushes.Black, rect, strFormat);
@@ -959,7 +959,7 @@ namespace ZalvoBex
             useHeight = (5*useHeight/6);
             CVMIPointData pt = SpotInfo.points[curSpot];
 
-            Font font = new Font("宋体", (float)((layout.BodySize*5)/4),FontStyle.Regular,GraphicsUnit.Pixel);
+            Font font = new Font("宋体", (layout.BodySize*5)/4,FontStyle.Regular,GraphicsUnit.Pixel);
             Pen pen = new Pen(Color.Black, 0.1f);
             StringFormat strFormat = new StringFormat();
             strFormat.LineAlignment = StringAlignment.Center;
@@ -1002,7 +1002,7 @@ namespace ZalvoBex
                 wtaYmax = SpotInfo.points[curSpot].maxYval;
                 // The largest magnitude reaches 95% of half the plot height. Example: half-height
                 // 100 px and a peak of 2 cm/s give 47.5 px per cm/s.
-                wtaYscale = wtaYmax> 0 ? (float)(useHeight/2)/ wtaYmax * 95
+                wtaYscale = wtaYmax> 0 ? (useHeight/2)/ wtaYmax * 95
                     / 100 : 0;
                 period = SpotInfo.fileInfo.m_sampleInterval;
                 startx = offsetx;
@@ -1127,7 +1127,7 @@ namespace ZalvoBex
 
                 strMax = "";strTemp = "";
                 scaleval = 4;
-                int steprect = (int)(useHeight/8);
+                int steprect = useHeight/8;
                 RectangleF scaleval_rect = new RectangleF(0, 0, offsetx - 10, steprect);
                 RectangleF scaleval_rect1 = new RectangleF(0, 0, offsetx - 10, steprect);
 
@@ -1211,7 +1211,7 @@ namespace ZalvoBex
                 wtaYmax = SpotInfo.points[curSpot].maxFYval;
                 // The spectrum is drawn from the baseline up, so its peak reaches 95% of the full
                 // plot height, not half.
-                wtaYscale = wtaYmax > 0 ? (float)(useHeight) / wtaYmax * 95 / 100 : 0;
+                wtaYscale = wtaYmax > 0 ? useHeight / wtaYmax * 95 / 100 : 0;
                 period = SpotInfo.fileInfo.m_sampleInterval;
                 
                 float recordTimes = SpotInfo.fileInfo.m_recordTLen;//ms.
@@ -1323,7 +1323,7 @@ namespace ZalvoBex
                 // Eight levels of max/8 above the baseline; the zero level gets no tick and no
                 // label.
                 scaleval = 8;
-                int steprect = (int)(useHeight / 8);
+                int steprect = useHeight / 8;
                 RectangleF scaleval_rect1 = new RectangleF(0, 0, offsetx - 10, steprect);
 
                 StringFormat SF2 = new StringFormat();
@@ -1397,9 +1397,9 @@ namespace ZalvoBex
             int useWidth = LayoutArgs.Layout.ReportWidth * cratio;
             // The height comes from memYpos, so it depends on the table having been laid out by an
             // earlier print or preview.
-            int useHeight = (int)((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace)/3;
+            int useHeight = ((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace)/3;
             if (isSmall == true)
-                useHeight = (int)((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace) / 6;
+                useHeight = ((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace) / 6;
 
             // Everything is scaled by cratio, including the pen width and font size, so the image
             // looks like the printed chart at four times the resolution.
@@ -1413,7 +1413,7 @@ namespace ZalvoBex
 
 	        CVMIPointData pt = SpotInfo.points[curSpot];
 
-            Font font = new Font("宋体", (float)(layout.BodySize * 5 / 4 * cratio), FontStyle.Regular, GraphicsUnit.Pixel);
+            Font font = new Font("宋体", layout.BodySize * 5 / 4 * cratio, FontStyle.Regular, GraphicsUnit.Pixel);
             Pen pen = new Pen(Color.Black,cratio);
             StringFormat strFormat = new StringFormat();
             strFormat.LineAlignment = StringAlignment.Center;
@@ -1429,7 +1429,7 @@ namespace ZalvoBex
                 }
                 uscale = (endw - startw) / cchart_width;
                 wtaYmax = SpotInfo.points[curSpot].maxFYval;
-                wtaYscale = wtaYmax > 0 ? (float)cchart_height / wtaYmax * 95 / 100 : 0;
+                wtaYscale = wtaYmax > 0 ? cchart_height / wtaYmax * 95 / 100 : 0;
                 period = SpotInfo.fileInfo.m_sampleInterval;
 
                 Bitmap bmp = new Bitmap(useWidth, useHeight);
@@ -1595,9 +1595,9 @@ namespace ZalvoBex
             int cratio=4;
             int offsetx = 4 * layout.CellWidth * cratio;
             int useWidth = LayoutArgs.Layout.ReportWidth * cratio;
-            int useHeight = (int)((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace)/3;
+            int useHeight = ((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace)/3;
             if (isSmall == true)
-                useHeight = (int)((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace) / 6;
+                useHeight = ((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace) / 6;
 
             useHeight*=cratio;
             int chan_width = LayoutArgs.Layout.ReportWidth* cratio - offsetx;
@@ -1609,7 +1609,7 @@ namespace ZalvoBex
 
             CVMIPointData pt = SpotInfo.points[curSpot];
 
-            Font font = new Font("宋体", (float)(layout.BodySize * 5 / 4 * cratio), FontStyle.Regular, GraphicsUnit.Pixel);
+            Font font = new Font("宋体", layout.BodySize * 5 / 4 * cratio, FontStyle.Regular, GraphicsUnit.Pixel);
             Pen pen = new Pen(Color.Black,cratio);
             StringFormat strFormat = new StringFormat();
             strFormat.LineAlignment = StringAlignment.Center;
@@ -1628,7 +1628,7 @@ namespace ZalvoBex
                 wtaYmax = SpotInfo.points[curSpot].maxYval;
                 // A peak of wtaYmax reaches 95% of half the plot height. For example, 200 px gives
                 // (200 / 2) / max * 0.95.
-                wtaYscale = wtaYmax > 0 ? (float)(chan_height/2) / wtaYmax*95/100 : 0;
+                wtaYscale = wtaYmax > 0 ? (chan_height/2) / wtaYmax*95/100 : 0;
                 period = SpotInfo.fileInfo.m_sampleInterval;
 
                 Bitmap bmp = new Bitmap(useWidth, useHeight);
@@ -1825,9 +1825,9 @@ namespace ZalvoBex
             int cratio = 1;
             int offsetx = 4 * layout.CellWidth * cratio;
             int useWidth = LayoutArgs.Layout.ReportWidth * cratio;
-            int useHeight = (int)((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace) / 3;
+            int useHeight = ((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace) / 3;
             if (isSmall == true)
-                useHeight = (int)((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace) / 6;
+                useHeight = ((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace) / 6;
 
             useHeight *= cratio;
             int cchart_width = LayoutArgs.Layout.ReportWidth * cratio - offsetx;
@@ -1839,7 +1839,7 @@ namespace ZalvoBex
 
             CVMIPointData pt = SpotInfo.points[curSpot];
 
-            Font font = new Font("宋体", (float)(layout.BodySize * 5 / 4 * cratio), FontStyle.Regular, GraphicsUnit.Pixel);
+            Font font = new Font("宋体", layout.BodySize * 5 / 4 * cratio, FontStyle.Regular, GraphicsUnit.Pixel);
             Pen pen = new Pen(Color.Black, cratio);
             StringFormat strFormat = new StringFormat();
             strFormat.LineAlignment = StringAlignment.Center;
@@ -1855,7 +1855,7 @@ namespace ZalvoBex
                 }
                 uscale = (endw - startw) / cchart_width;
                 wtaYmax = SpotInfo.points[curSpot].maxFYval;
-                wtaYscale = wtaYmax > 0 ? (float)cchart_height / wtaYmax * 95 / 100 : 0;
+                wtaYscale = wtaYmax > 0 ? cchart_height / wtaYmax * 95 / 100 : 0;
                 period = SpotInfo.fileInfo.m_sampleInterval;
 
                 Bitmap bmp = new Bitmap(useWidth, useHeight);
@@ -2048,9 +2048,9 @@ namespace ZalvoBex
             int cratio = 1;
             int offsetx = 4 * layout.CellWidth * cratio;
             int useWidth = LayoutArgs.Layout.ReportWidth * cratio;
-            int useHeight = (int)((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace) / 3;
+            int useHeight = ((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace) / 3;
             if (isSmall == true)
-                useHeight = (int)((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace) / 6;
+                useHeight = ((LayoutArgs.PaperHeight - (Convert.ToInt32(memYpos)) - LayoutArgs.MarginBottom) - footerSpace) / 6;
 
             useHeight *= cratio;
             int chan_width = LayoutArgs.Layout.ReportWidth * cratio - offsetx;
@@ -2062,7 +2062,7 @@ namespace ZalvoBex
 
             CVMIPointData pt = SpotInfo.points[curSpot];
 
-            Font font = new Font("宋体", (float)(layout.BodySize * 5 / 4 * cratio), FontStyle.Regular, GraphicsUnit.Pixel);
+            Font font = new Font("宋体", layout.BodySize * 5 / 4 * cratio, FontStyle.Regular, GraphicsUnit.Pixel);
             Pen pen = new Pen(Color.Black, cratio);
             StringFormat strFormat = new StringFormat();
             strFormat.LineAlignment = StringAlignment.Center;
@@ -2079,7 +2079,7 @@ namespace ZalvoBex
                 uscale = (endtime - starttime) / chan_width;
 
                 wtaYmax = SpotInfo.points[curSpot].maxYval;
-                wtaYscale = wtaYmax > 0 ? (float)(chan_height / 2) / wtaYmax * 95 / 100 : 0;
+                wtaYscale = wtaYmax > 0 ? (chan_height / 2) / wtaYmax * 95 / 100 : 0;
                 period = SpotInfo.fileInfo.m_sampleInterval;
 
                 Bitmap bmp = new Bitmap(useWidth, useHeight);

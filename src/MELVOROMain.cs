@@ -296,7 +296,7 @@ namespace ZalvoBex
                     {
                         tWaveList[iTemp].Left = fWaveList[iTemp].Left = 0;
                         tWaveList[iTemp].Width = fWaveList[iTemp].Width = wavePanel.Width;
-                        tWaveList[iTemp].Height = (int)wavePanel.Height / 2;
+                        tWaveList[iTemp].Height = wavePanel.Height / 2;
                         // The frequency view takes the remainder, so an odd panel height leaves no
                         // gap. For 484 px both views are 242 px.
                         fWaveList[iTemp].Height = wavePanel.Height - tWaveList[iTemp].Height;

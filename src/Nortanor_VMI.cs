@@ -377,7 +377,7 @@ namespace ZalvoBex
             // The input is put in bit-reversed order first, so the butterflies below work in place
             // from short to long spans.
             bitrp(ref xreal, ref ximag, n);
-            double tmp = 2 * Math.PI / (float)n;
+            double tmp = 2 * Math.PI / n;
             float zWrealTmp, zWimagTmp, zXrealTmp, zXimagTmp;
             zWrealTmp = Convert.ToSingle(Math.Cos(tmp));
             zWimagTmp = Convert.ToSingle(Math.Sin(tmp));

@@ -541,8 +541,8 @@ namespace ZalvoBex
             }
             using (SolidBrush backBrush = new SolidBrush(backColorL))
             using (StringFormat stringFormat = new StringFormat())
-            using (Font commonFont = new Font("宋体", (float)coordinateStringSize))
-            using (Font titleFont = new Font("宋体", (float)titleSize, FontStyle.Bold))
+            using (Font commonFont = new Font("宋体", coordinateStringSize))
+            using (Font titleFont = new Font("宋体", titleSize, FontStyle.Bold))
             using (StringFormat leftformat = new StringFormat())
             {
                 g.FillRectangle(backBrush, e.ClipRectangle);
@@ -654,7 +654,7 @@ namespace ZalvoBex
                 // sample is read, fData[i] lands at m_freqMoveCnt + (i + 1) × pixPerMs1, which the
                 // info panel undoes with its decrement.
                 x = x1 = curChnData.m_freqMoveCnt;
-                y = y1 = curChnData.fData[0] * (float)controller.m_sysConfig.waveMultipleUnit * yOffs;
+                y = y1 = curChnData.fData[0] * controller.m_sysConfig.waveMultipleUnit * yOffs;
                 // When the spectrum is panned right, the gap before it is drawn as baseline.
                 if (x > 0)
                 {
@@ -664,7 +664,7 @@ namespace ZalvoBex
                 for (int i = 0; i < (dataCnt); i++)
                 {
                     x += pixPerMs1;
-                    y = curChnData.fData[i] * (float)controller.m_sysConfig.waveMultipleUnit * yOffs;
+                    y = curChnData.fData[i] * controller.m_sysConfig.waveMultipleUnit * yOffs;
                     g.DrawLine(pen, x1, y1, x, y);
                     x1 = x;
                     y1 = y;

@@ -787,7 +787,7 @@ namespace ZalvoBex
         {
             object ctrl = controller;
             CVMIChannel chn = controller.vmiData.points[controller.m_curPointIdx].chns[channelId];
-            chn.m_wavePartStartTime = (float)0;
+            chn.m_wavePartStartTime = 0;
             chn.m_wavePartEndTime = controller.vmiData.fileInfo.m_recordTLen;
             this.wavePartStartTm = 0;
             this.wavePartEndTm = 10000;
