@@ -991,9 +991,9 @@ namespace ZalvoBex
                 // The stored span is divided by 2^m_waveExpandMultiple from the start, as on
                 // screen. With 0 to 2000 and a multiple of 2 it becomes 0 to 500. If that is not
                 // after the start, endtime stays 0.
-                if (starttime + (pt.chns[seq].m_wavePartEndTime - starttime) / (1 << pt.chns[seq].m_waveExpandMultiple) > starttime)
+                if (pt.chns[seq].m_expandedEndTime > starttime)
                 {
-                    endtime = starttime + (pt.chns[seq].m_wavePartEndTime - starttime) / (1 << pt.chns[seq].m_waveExpandMultiple);
+                    endtime = pt.chns[seq].m_expandedEndTime;
                 }
                 // uscale is milliseconds per pixel. A 0 to 500 ms window over 400 px gives 1.25,
                 // and xscale = 0.8 px per ms.
@@ -1202,9 +1202,9 @@ namespace ZalvoBex
                 //计算波形的开始与结束时间
                 endtime = 0;
                 starttime = pt.chns[seq].m_wavePartStartTime;
-                if (starttime + (pt.chns[seq].m_wavePartEndTime - starttime) / (1 << pt.chns[seq].m_waveExpandMultiple) > starttime)
+                if (pt.chns[seq].m_expandedEndTime > starttime)
                 {
-                    endtime = starttime + (pt.chns[seq].m_wavePartEndTime - starttime) / (1 << pt.chns[seq].m_waveExpandMultiple);
+                    endtime = pt.chns[seq].m_expandedEndTime;
                 }
                 uscale = (float)(endtime - starttime) / useWidth;
 
@@ -1423,9 +1423,9 @@ namespace ZalvoBex
             {
                 endw = 0;
                 startw = pt.chns[i].m_wavePartStartTime;
-                if (startw + (pt.chns[i].m_wavePartEndTime - startw) / (1 << pt.chns[i].m_waveExpandMultiple) > startw)
+                if (pt.chns[i].m_expandedEndTime > startw)
                 {
-                    endw = startw + (pt.chns[i].m_wavePartEndTime - startw) / (1 << pt.chns[i].m_waveExpandMultiple);
+                    endw = pt.chns[i].m_expandedEndTime;
                 }
                 uscale = (endw - startw) / cchart_width;
                 wtaYmax = SpotInfo.points[curSpot].maxFYval;
@@ -1619,9 +1619,9 @@ namespace ZalvoBex
                 endtime = 0;
                 starttime = pt.chns[i].m_wavePartStartTime;
 
-                if (starttime + (pt.chns[i].m_wavePartEndTime - starttime) / (1 << pt.chns[i].m_waveExpandMultiple) > starttime)
+                if (pt.chns[i].m_expandedEndTime > starttime)
                 {
-                    endtime = starttime + (pt.chns[i].m_wavePartEndTime - starttime) / (1 << pt.chns[i].m_waveExpandMultiple);
+                    endtime = pt.chns[i].m_expandedEndTime;
                 } 
                 uscale = (endtime - starttime) / chan_width;
 
@@ -1849,9 +1849,9 @@ namespace ZalvoBex
             {
                 endw = 0;
                 startw = pt.chns[i].m_wavePartStartTime;
-                if (startw + (pt.chns[i].m_wavePartEndTime - startw) / (1 << pt.chns[i].m_waveExpandMultiple) > startw)
+                if (pt.chns[i].m_expandedEndTime > startw)
                 {
-                    endw = startw + (pt.chns[i].m_wavePartEndTime - startw) / (1 << pt.chns[i].m_waveExpandMultiple);
+                    endw = pt.chns[i].m_expandedEndTime;
                 }
                 uscale = (endw - startw) / cchart_width;
                 wtaYmax = SpotInfo.points[curSpot].maxFYval;
@@ -2072,9 +2072,9 @@ namespace ZalvoBex
                 endtime = 0;
                 starttime = pt.chns[i].m_wavePartStartTime;
 
-                if (starttime + (pt.chns[i].m_wavePartEndTime - starttime) / (1 << pt.chns[i].m_waveExpandMultiple) > starttime)
+                if (pt.chns[i].m_expandedEndTime > starttime)
                 {
-                    endtime = starttime + (pt.chns[i].m_wavePartEndTime - starttime) / (1 << pt.chns[i].m_waveExpandMultiple);
+                    endtime = pt.chns[i].m_expandedEndTime;
                 }
                 uscale = (endtime - starttime) / chan_width;
 

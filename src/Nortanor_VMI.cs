@@ -826,6 +826,17 @@ namespace ZalvoBex
                 wavePartEndTm = value;
             }
         }
+        /// <summary>
+        /// The end of the shown window: each expand step halves the cut span from its start, so
+        /// 0 to 1000 ms at expand 2 gives 0 to 250 ms.
+        /// </summary>
+        public float m_expandedEndTime
+        {
+            get
+            {
+                return wavePartStartTm + (wavePartEndTm - wavePartStartTm) / (1 << waveExpandMultiple);
+            }
+        }
         public int chnId;//传感器通道号 1,2
         public string startTime;//传感器通道的启动时间
         public string endTime;//传感器通道的结束时间

@@ -683,12 +683,10 @@ namespace ZalvoBex
         private void rePaint()
         {
             startTime = controller.m_curPoint.chns[channelId].m_wavePartStartTime;//初始化坐标起始位置
-	        // Each expand step halves the visible span: the cut span is divided by 2 to the power
-	        // of the expand count. For example, 0 to 1000 ms at expand 2 gives 0 to 250 ms.
-	        // If the result would not lie after startTime, endTime keeps its previous value.
-	        if (startTime + (controller.m_curPoint.chns[channelId].m_wavePartEndTime - startTime) / (1 << controller.m_curPoint.chns[channelId].m_waveExpandMultiple) > startTime)
+	        // If the expanded end would not lie after startTime, endTime keeps its previous value.
+	        if (controller.m_curPoint.chns[channelId].m_expandedEndTime > startTime)
 	        {
-		        endTime = startTime + (controller.m_curPoint.chns[channelId].m_wavePartEndTime - startTime) / (1 << controller.m_curPoint.chns[channelId].m_waveExpandMultiple);
+		        endTime = controller.m_curPoint.chns[channelId].m_expandedEndTime;
 	        }
             // This is the time-to-pixel scale that every panel uses. For example, 0 to 1000 ms
             // over a 280 px graph gives about 3.57 ms per pixel.
