@@ -185,11 +185,16 @@ namespace ZalvoBex.Tests
             return f => f.DialogResult = r;
         }
 
-        /// <summary>Answers a file dialog with the given file name, as if typed and confirmed.</summary>
+        /// <summary>
+        /// Answers a file dialog with the given file name, as if typed and confirmed, once the dialog
+        /// has shown its folder: Mono's dialog makes thumbnails of the folder's images on a thread
+        /// of its own, and deadlocks when it is confirmed before they are made.
+        /// </summary>
         public static Action<Form> PickFile(string fileName)
         {
             return f =>
             {
+                for (DateTime end = DateTime.Now.AddSeconds(0.5); DateTime.Now < end; System.Threading.Thread.Sleep(10)) Application.DoEvents();
                 f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
                 f.Controls.OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             };
