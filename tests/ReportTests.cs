@@ -98,7 +98,7 @@ namespace ZalvoBex.Tests
                 CVMIData data = Ui.Field<CVMIController>(main, "controller").vmiData;
                 CVMIReport report = new CVMIReport(args, "none", "none", data, 0);
                 Bitmap before = DrawPage(report);
-                float memYpos = (float)typeof(CVMIReport).GetField("memYpos", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(report);
+                float memYpos = Ui.Field<float>(report, "memYpos");
                 data.fileInfo.chnsParam[1].sensity = 31.5f;
                 Bitmap after = DrawPage(report);
                 // The charts start below the table: only the table's rows change.
@@ -130,7 +130,7 @@ namespace ZalvoBex.Tests
                 CVMIReport printed = new CVMIReport(args, "none", "none", data[0], 0);
                 Bitmap[] pages = { DrawPage(printed), DrawPage(new CVMIReport(args, "none", "none", data[1], 0)) };
                 // The charts start below the table, where _printTabler left memYpos.
-                float memYpos = (float)typeof(CVMIReport).GetField("memYpos", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(printed);
+                float memYpos = Ui.Field<float>(printed, "memYpos");
                 Assert.False(Ui.SameRows(pages[0], pages[1], (int)(memYpos * pages[0].Height / args.PaperHeight), pages[0].Height));
 
                 // A cut of the last quarter shows its own samples.
